@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class TimeGet : MonoBehaviour
+{
+	public GameObject collider;
+	public GameObject target;
+	public GUIText timeText;
+	public GameObject FxObj;
+	
+	void OnTriggerEnter(Collider other)
+	{
+		if(other.gameObject == target)
+		{
+		}
+		string TimeGettxt = timeText.guiText.text;
+		int inTiem;
+		int.TryParse(TimeGettxt , out inTiem);
+		// Adds 5 to the whole seconds shown, dropping any fraction: text "12" sets the timer to
+		// 17.
+		int sum = inTiem + 5;
+		timeText.GetComponent<Timer>().Seconds = sum;
+		GameObject fxContainer1;
+		fxContainer1 = Instantiate(FxObj) as GameObject;
+		float x = collider.transform.position.x;
+		float z = collider.transform.position.z;
+		fxContainer1.transform.position = new Vector3(x,1,z);
+		target.SetActive(false);
+		
+	}
+}

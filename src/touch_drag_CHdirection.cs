@@ -72,6 +72,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
             // Hiding the handle for 0.2 s keeps a continued drag from firing a second turn at
             // once.
             StartCoroutine (ControllerHide ());
+            StartCoroutine (DirectionSignUp ());
         }
 
         // Here y can be 0. Then x / y is +infinity, which is ≥ 1, so a purely horizontal drag
@@ -101,6 +102,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
             // 위치값 초기화
             box.transform.localPosition = new Vector3 (0f, 0f, 0f);
             StartCoroutine (ControllerHide ());
+            StartCoroutine (DirectionSignRight ());
         }
 
         // For y = 0, -y is -0, and x / -0 is -infinity, which fails the ≥ 1 test. A flat right
@@ -130,6 +132,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
             // 위치값 초기화
             box.transform.localPosition = new Vector3 (0f, 0f, 0f);
             StartCoroutine (ControllerHide ());
+            StartCoroutine (DirectionSignRight ());
         }
 
         if (x >= 0 & y < 0 & x / -y <= 1) {
@@ -157,6 +160,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
             // 위치값 초기화
             box.transform.localPosition = new Vector3 (0f, 0f, 0f);
             StartCoroutine (ControllerHide ());
+            StartCoroutine (DirectionSignDown ());
         }
 
         // Both signs are negated so the ratio is positive, |x|/|y|. At most 1 means vertical, so
@@ -186,6 +190,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
             // 위치값 초기화
             box.transform.localPosition = new Vector3 (0f, 0f, 0f);
             StartCoroutine (ControllerHide ());
+            StartCoroutine (DirectionSignDown ());
         }
 
         // With y = 0 and x < 0, -x / -y is +infinity, so a flat left drag matches here.
@@ -214,6 +219,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
             // 위치값 초기화
             box.transform.localPosition = new Vector3 (0f, 0f, 0f);
             StartCoroutine (ControllerHide ());
+            StartCoroutine (DirectionSignLeft ());
         }
 
         if (x < 0 & y >= 0 & -x / y >= 1) {
@@ -241,6 +247,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
             // 위치값 초기화
             box.transform.localPosition = new Vector3 (0f, 0f, 0f);
             StartCoroutine (ControllerHide ());
+            StartCoroutine (DirectionSignLeft ());
         }
 
         if (x <= 0 & y > 0 & -x / y <= 1) {
@@ -268,12 +275,13 @@ public class touch_drag_CHdirection : MonoBehaviour {
             // 위치값 초기화
             box.transform.localPosition = new Vector3 (0f, 0f, 0f);
             StartCoroutine (ControllerHide ());
+            StartCoroutine (DirectionSignUp ());
         }
     }
 
     /// <summary>
-    /// Shows the direction sign at the touch point for 0.2 s. This and the three similar coroutines
-    /// are not started from this class.
+    /// Shows the up sign at the touch point for 0.2 s after an up turn; the three below do the same
+    /// for the other ways.
     /// </summary>
     IEnumerator DirectionSignUp() {
         WaySignUp.SetActive (true);

@@ -129,7 +129,8 @@ public class xml_read_save : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// Start only saves, so the file takes the label texts present when the scene starts.
+		// The bundled profile is read into the labels first, then written out.
+		XmlRead ();
 		XmlSave ();
 	}
 }

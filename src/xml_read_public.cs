@@ -11,7 +11,8 @@ public class xml_read_public : MonoBehaviour {
 
 	public GUIText ID, ScoreBest, ScoreCurrent, GoldTotal, GoldCurrent, Life, Playcount, ItemSlot1, ItemSlot2, ItemSlot3, AwsomeCount;
 
-	public string pathForDocumentsFile (string filename)
+	// The save scripts' path rule, xml_read's: xml_save_public and xml_save_awsome write there too.
+	public static string pathForDocumentsFile (string filename)
 	{
 		if (Application.platform == RuntimePlatform.IPhonePlayer) {
 			string tDocumentsPath = Application.dataPath.Substring (0, Application.dataPath.Length - 5);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.IO;
 using System.Xml;
 
 /// <summary>
@@ -8,26 +7,11 @@ using System.Xml;
 /// </summary>
 public class xml_save_awsome : MonoBehaviour {
 
-	public string pathForDocumentsFile (string filename)
-	{
-		if (Application.platform == RuntimePlatform.IPhonePlayer) {
-			string path = Application.dataPath.Substring (0, Application.dataPath.Length - 5);
-			path = path.Substring (0, path.LastIndexOf ('/'));
-			return Path.Combine (Path.Combine (path, "Documents"), filename);
-		} else if (Application.platform == RuntimePlatform.Android) {
-			string path = Application.persistentDataPath + "/";
-			return Path.Combine (path, filename);
-		} else {
-			string path = Application.dataPath + "/StreamingAssets/";
-			return Path.Combine (path, filename);
-		}
-	}
-
 	public void XmlSave ()
 	{
 		string[] letters = { "Awsome_A", "Awsome_W", "Awsome_S", "Awsome_O", "Awsome_M", "Awsome_E" };
 
-		XmlTextWriter textWriter = new XmlTextWriter (pathForDocumentsFile ("awsome.xml"), System.Text.Encoding.UTF8);
+		XmlTextWriter textWriter = new XmlTextWriter (xml_read_public.pathForDocumentsFile ("awsome.xml"), System.Text.Encoding.UTF8);
 		textWriter.Formatting = Formatting.Indented;
 		textWriter.WriteStartDocument ();
 		textWriter.WriteStartElement ("rows");

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.IO;
 using System.Xml;
 
 /// <summary>
@@ -9,21 +8,6 @@ using System.Xml;
 public class xml_save_public : MonoBehaviour {
 
 	public GUIText ID, ScoreBest, ScoreCurrent, GoldTotal, GoldCurrent, Life, Playcount, ItemSlot1, ItemSlot2, ItemSlot3;
-
-	public string pathForDocumentsFile (string filename)
-	{
-		if (Application.platform == RuntimePlatform.IPhonePlayer) {
-			string tDocumentsPath = Application.dataPath.Substring (0, Application.dataPath.Length - 5);
-			tDocumentsPath = tDocumentsPath.Substring (0, tDocumentsPath.LastIndexOf ('/'));
-			return Path.Combine (Path.Combine (tDocumentsPath, "Documents"), filename);
-		} else if (Application.platform == RuntimePlatform.Android) {
-			string tDocumentsPath = Application.persistentDataPath + "/";
-			return Path.Combine (tDocumentsPath, filename);
-		} else {
-			string tDocumentsPath = Application.dataPath + "/StreamingAssets/";
-			return Path.Combine (tDocumentsPath, filename);
-		}
-	}
 
 	// Play end and result: everything the labels show.
 	public void XmlSave ()
@@ -39,7 +23,7 @@ public class xml_save_public : MonoBehaviour {
 
 	void Save (string scoreCurrent, string goldCurrent)
 	{
-		XmlTextWriter textWriter = new XmlTextWriter (pathForDocumentsFile ("example.xml"), System.Text.Encoding.UTF8);
+		XmlTextWriter textWriter = new XmlTextWriter (xml_read_public.pathForDocumentsFile ("example.xml"), System.Text.Encoding.UTF8);
 		textWriter.Formatting = Formatting.Indented;
 		textWriter.WriteStartDocument ();
 		textWriter.WriteStartElement ("rows");

@@ -54,6 +54,10 @@ public partial class Game {
 			else Tap(arg, "OnTriggerEnter", body.GetComponent<Collider>());
 			break;
 		case "drag":
+			if (handle == null) {
+				Say("no steering handle: scene play has it");
+				break;
+			}
 			Input.mousePosition = new Vector3(Number(arg), Number(words[2]), 0);
 			handle.transform.localPosition = Input.mousePosition;
 			break;

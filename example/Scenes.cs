@@ -19,8 +19,9 @@ public partial class Game {
 		UI("Tx_Gold_Count_T");
 		UI("Score2");
 		UI("ID_User");
-		WireProfile(Obj("Srart_data_Load").AddComponent<Srart_data_Load>().GetComponent<xml_read_public>(), profile);
-		Set(GameObject.Find("Srart_data_Load").GetComponent<Srart_data_Load>(), "TxGoldTotal", profile.GoldTotal, "TxScoreBest", profile.ScoreBest, "TxID", profile.ID);
+		Srart_data_Load load = Obj("Srart_data_Load").AddComponent<Srart_data_Load>();
+		WireProfile(load.GetComponent<xml_read_public>(), profile);
+		Set(load, "TxGoldTotal", profile.GoldTotal, "TxScoreBest", profile.ScoreBest, "TxID", profile.ID);
 
 		GUIText serverId = Label("GUIT_ServerID");
 		Obj("Server_ID_Load").AddComponent<Server_ID_Load>().ServerId = serverId;

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// The host's part: a working folder with its own copy of Assets/, the scenes, and the commands

@@ -44,13 +44,12 @@ public partial class Game {
 			for (int i = 0; i < frames; i++) SceneHost.RunFrame(FrameTime);
 			break;
 		case "click":
-			Tap(arg, "OnClick", null);
-			Tap(arg, "OnMouseDown", null);
+			Tap(arg, null, "OnClick", "OnMouseDown");
 			break;
 		case "touch":
 			GameObject body = GameObject.Find(words.Length > 2 && words[2] == "big" ? "collider_Big" : "collider");
 			if (body == null) Say("no player collider");
-			else Tap(arg, "OnTriggerEnter", body.GetComponent<Collider>());
+			else Tap(arg, body.GetComponent<Collider>(), "OnTriggerEnter");
 			break;
 		case "drag":
 			if (handle == null) {
@@ -66,7 +65,7 @@ public partial class Game {
 			SceneHost.RunFrame(FrameTime);
 			break;
 		case "send":
-			Tap(arg, words[2], null);
+			Tap(arg, null, words[2]);
 			break;
 		case "show":
 			if (arg == null) ShowLabels();
@@ -86,10 +85,11 @@ public partial class Game {
 		SceneHost.Output(text);
 	}
 
-	static void Tap(string name, string message, object argument) {
+	/// <summary>One tap: the object is found once and gets each message.</summary>
+	static void Tap(string name, object argument, params string[] messages) {
 		GameObject target = GameObject.Find(name);
 		if (target == null) Say("no active object " + name);
-		else SceneHost.Send(target, message, argument);
+		else SceneHost.Send(target, argument, messages);
 	}
 
 	static void ShowLabels() {

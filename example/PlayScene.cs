@@ -64,14 +64,11 @@ public partial class Game {
 		GameObject[] letters = new GameObject[6];
 		for (int i = 0; i < 6; i++) letters[i] = Prefab("Awsome" + "AWSOME"[i]);
 		TextAsset map = Asset("map.xml");
-		GameObject appleAD = Prefab("Apple_AD", "apples");
-		GameObject appleBC = Prefab("Apple_BC", "apples");
-		foreach (GameObject apple in new[] { appleAD, appleBC }) {
-			Component trigger = Add(apple, "TriggerApple_" + apple.name.Substring(6));
-			Set(trigger, "Apple", apple, "tail", tail, "FxObject100", fx, "getFx", fx, "MapAsset", map,
+		GameObject[] apples = new GameObject[2];
+		for (int i = 0; i < 2; i++)
+			apples[i] = Apples("Apple_" + (i == 0 ? "AD" : "BC"), "TriggerApple_" + (i == 0 ? "AD" : "BC"), "tail", tail, "FxObject100", fx, "getFx", fx, "MapAsset", map,
 				"EggItem3", eggItems[0], "EggItem5", eggItems[1], "EggItem7", eggItems[2], "EggItem9", eggItems[3],
 				"AwsomeA", letters[0], "AwsomeW", letters[1], "AwsomeS", letters[2], "AwsomeO", letters[3], "AwsomeM", letters[4], "AwsomeE", letters[5]);
-		}
 		GameObject goldItem = Prefab("Item_Gold");
 		Set(goldItem.AddComponent<GoldGet>(), "target", goldItem, "FxObj", fx, "getFx", fx);
 		GameObject timeItem = Prefab("Item_Time");
@@ -111,15 +108,14 @@ public partial class Game {
 
 		// The map loaders and the AWSOME letters.
 		Set(Obj("xml_read_MapBlock").AddComponent<xml_read_MapBlock>(), "MapAsset", map, "Block", Prefab("Block"), "BlockY", -0.35f);
-		Set(Obj("xml_read_MapItem").AddComponent<xml_read_MapItem>(), "MapAsset", map, "Item1", appleAD, "Item2", appleBC, "ItemY", -0.35f);
+		Set(Obj("xml_read_MapItem").AddComponent<xml_read_MapItem>(), "MapAsset", map, "Item1", apples[0], "Item2", apples[1], "ItemY", -0.35f);
 		Set(Obj("xml_read_Map").AddComponent<xml_read_Map>(), "MapAsset", map, "Block", Prefab("Block_old"));
 		Obj("xml_read_awsome").AddComponent<xml_read_awsome>();
 
 		// Pickups and buttons placed in the scene, one of each, off the board.
 		foreach (string box in new[] { "up", "down", "left", "right" })
 			Set(Add(Obj("TriggerBox_" + box), "TriggerBox_" + box), "bumpFx", fx, "eggCrackFx", fx, "eggCrackSound", fx);
-		GameObject simpleApple = Prefab("Apple_Simple", "apples");
-		Set(simpleApple.AddComponent<TriggerApple>(), "Apple", simpleApple, "tail", tail, "FxObject", fx);
+		GameObject simpleApple = Apples("Apple_Simple", "TriggerApple", "tail", tail, "FxObject", fx);
 		Set(Obj("TriggerApple").AddComponent<TriggerApple>(), "Apple", simpleApple, "tail", tail, "FxObject", fx);
 		GameObject apple3 = Obj("TriggerApple3");
 		apple3.tag = "apples";
@@ -144,5 +140,15 @@ public partial class Game {
 		Obj("Click_Count_Gold").AddComponent<Click_Count_Gold>();
 		Obj("Mouse_Click_Position").AddComponent<Mouse_Click_Position>();
 		Obj("Item_Timer").AddComponent<Item_Timer>().UiLabel = "Tx_Item_Timer";
+	}
+
+	/// <summary>Two apple prefabs of one name whose Apple fields point at each other: the apple that an
+	/// eaten copy makes is a copy of the other, so it is named "name(Clone)" too. Returns the first.</summary>
+	static GameObject Apples(string name, string script, params object[] wiring) {
+		GameObject first = Prefab(name, "apples");
+		GameObject second = Prefab(name, "apples");
+		Set(Set(Add(first, script), wiring), "Apple", second);
+		Set(Set(Add(second, script), wiring), "Apple", first);
+		return first;
 	}
 }

@@ -249,6 +249,7 @@ public class PlayTests : SceneTest {
 		Get<Timer>("PlayTime").Seconds = 45;
 		Do("wait 0.02", "click ItemEffect_TimeAdd");
 		Assert.Equal(55f, Get<Timer>("PlayTime").Seconds);
+		Assert.DoesNotContain("no active object ItemEffect_TimeAdd", log);
 		Assert.Null(Obj("MapItemEffect_TimeAdd"));
 	}
 
@@ -351,17 +352,27 @@ public class PlayTests : SceneTest {
 		Do("touch Apple_AD(Clone)", "wait 0.02");
 		Assert.Equal("51", Text("FeverCount"));
 		AssertAt("Item_Time_map", 0, 0, 11);
+		Do("touch Item_Time_map");
+		Assert.False(Obj("Item_Time_map").activeSelf);
 		SetText("FeverCount", "100");
 		Do("wait 0.02");
 		Assert.Equal(1f, Get<UISlider>("Fever_Slider").sliderValue);
 		Assert.True(Obj("FeverTitle").activeSelf);
 		Assert.False(Obj("FeverTitleN").activeSelf);
 		Assert.Equal("0", Text("FeverCount"));
-		Assert.NotNull(Obj("Item_Gold_map"));
+		Do("touch Item_Gold_map");
+		Assert.False(Obj("Item_Gold_map").activeSelf);
 		Do("wait 9.6");
 		Assert.Null(Obj("Item_Time_map"));
 		Assert.Null(Obj("Item_Gold_map"));
 		Assert.True(Obj("FeverTitleN").activeSelf);
+		// A picked item hid itself, not its prefab: the next cycle shows both again.
+		SetText("FeverCount", "50");
+		Do("wait 0.02");
+		Assert.True(Obj("Item_Time_map").activeSelf);
+		SetText("FeverCount", "100");
+		Do("wait 0.02");
+		Assert.True(Obj("Item_Gold_map").activeSelf);
 	}
 
 	[Fact]

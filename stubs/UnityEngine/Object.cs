@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine {
 
@@ -13,10 +14,14 @@ namespace UnityEngine {
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }
 
-		/// <summary>A copy of the object in the scene, named "X(Clone)", with its children and components.</summary>
+		/// <summary>A copy of the object in the scene, named "X(Clone)", with its children and components.
+		/// A reference that a copied component holds to an object of the copied hierarchy points at its copy.</summary>
 		public static Object Instantiate(Object original) {
 			GameObject source = (GameObject)original;
-			GameObject copy = source.CopyInto(null);
+			Dictionary<Object, Object> copies = new Dictionary<Object, Object>();
+			GameObject copy = source.CopyInto(null, copies);
+			foreach (Object made in copies.Values)
+				if (made is Component) ((Component)made).Remap(copies);
 			copy.name = source.name + "(Clone)";
 			copy.transform.position = source.transform.position;
 			return copy;
@@ -95,8 +100,10 @@ namespace UnityEngine {
 			return found.ToArray();
 		}
 
-		internal GameObject CopyInto(Transform parent) {
+		internal GameObject CopyInto(Transform parent, Dictionary<Object, Object> copies) {
 			GameObject copy = new GameObject(name);
+			copies[this] = copy;
+			copies[transform] = copy.transform;
 			copy.tag = tag;
 			copy.active = active;
 			if (parent != null) copy.transform.parent = parent;
@@ -104,9 +111,9 @@ namespace UnityEngine {
 			copy.transform.localScale = transform.localScale;
 			copy.transform.eulerAngles = transform.eulerAngles;
 			foreach (Component c in components)
-				if (!(c is Transform) && !c.destroyed) copy.components.Add(c.CopyFor(copy));
+				if (!(c is Transform) && !c.destroyed) copy.components.Add((Component)(copies[c] = c.CopyFor(copy)));
 			foreach (Transform child in transform.children.ToArray())
-				child.gameObject.CopyInto(copy.transform);
+				child.gameObject.CopyInto(copy.transform, copies);
 			return copy;
 		}
 	}
@@ -120,11 +127,20 @@ namespace UnityEngine {
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
-		// Fields are copied as they are; the copy belongs to the new object and starts afresh.
+		// Fields are copied as they are, for Instantiate to remap; the copy belongs to the new object and starts afresh.
 		internal virtual Component CopyFor(GameObject owner) {
 			Component copy = (Component)MemberwiseClone();
 			copy.gameObject = owner;
 			return copy;
+		}
+
+		internal void Remap(Dictionary<Object, Object> copies) {
+			for (Type t = GetType(); t != typeof(Component); t = t.BaseType)
+				foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
+					Object value = field.GetValue(this) as Object;
+					Object copy;
+					if (!ReferenceEquals(value, null) && copies.TryGetValue(value, out copy)) field.SetValue(this, copy);
+				}
 		}
 	}
 

@@ -64,9 +64,10 @@ public partial class Game {
 		GameObject[] letters = new GameObject[6];
 		for (int i = 0; i < 6; i++) letters[i] = Prefab("Awsome" + "AWSOME"[i]);
 		TextAsset map = Asset("map.xml");
+		string[] appleKinds = { "AD", "BC" };
 		GameObject[] apples = new GameObject[2];
 		for (int i = 0; i < 2; i++)
-			apples[i] = Apples("Apple_" + (i == 0 ? "AD" : "BC"), "TriggerApple_" + (i == 0 ? "AD" : "BC"), "tail", tail, "FxObject100", fx, "getFx", fx, "MapAsset", map,
+			apples[i] = Apples("Apple_" + appleKinds[i], "TriggerApple_" + appleKinds[i], "tail", tail, "FxObject100", fx, "getFx", fx, "MapAsset", map,
 				"EggItem3", eggItems[0], "EggItem5", eggItems[1], "EggItem7", eggItems[2], "EggItem9", eggItems[3],
 				"AwsomeA", letters[0], "AwsomeW", letters[1], "AwsomeS", letters[2], "AwsomeO", letters[3], "AwsomeM", letters[4], "AwsomeE", letters[5]);
 		GameObject goldItem = Prefab("Item_Gold");

@@ -9,8 +9,10 @@ public class TimeGet : MonoBehaviour
 	
 	void OnTriggerEnter(Collider other)
 	{
-		if(other.gameObject == target)
+		// Only the player's colliders, small or big, pick the time up; target is this item.
+		if(other.gameObject.tag != "Player" && other.gameObject.tag != "BigPlayer")
 		{
+			return;
 		}
 		string TimeGettxt = timeText.guiText.text;
 		int inTiem;

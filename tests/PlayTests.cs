@@ -315,6 +315,9 @@ public class PlayTests : SceneTest {
 		Assert.Equal("10", Text("GUIT_Gold_Current"));
 		Assert.False(Obj("GoldGet").activeSelf);
 		Get<Timer>("PlayTime").Seconds = 20;
+		// Another collider, such as an egg's, leaves the time item in place.
+		SceneHost.Send(Obj("TimeGet"), new GameObject("egg").AddComponent<Collider>(), "OnTriggerEnter");
+		Assert.Equal(20f, Get<Timer>("PlayTime").Seconds);
 		Do("wait 0.02", "touch TimeGet");
 		Assert.Equal(25f, Get<Timer>("PlayTime").Seconds);
 		Assert.False(Obj("TimeGet").activeSelf);

@@ -76,7 +76,8 @@ public class Sound_On_Off : MonoBehaviour {
 			// SoundOption mirrors the saved value so it matches the file without reloading it.
 			SoundOption.text = "1";
 
-			AudioListener.volume = 100;
+			// Full volume: the listener's volume runs from 0 to 1.
+			AudioListener.volume = 1;
 
 
 		}

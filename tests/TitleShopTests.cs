@@ -34,7 +34,7 @@ public class TitleShopTests : SceneTest {
 		Do("scene title", "wait 0.02", "click Sound_Off");
 		Assert.Equal(("0", "0", 0f), (Saved("Option.xml", "row1"), Text("SoundOption"), AudioListener.volume));
 		Do("click Sound_On");
-		Assert.Equal(("1", "1", 100f), (Saved("Option.xml", "row1"), Text("SoundOption"), AudioListener.volume));
+		Assert.Equal(("1", "1", 1f), (Saved("Option.xml", "row1"), Text("SoundOption"), AudioListener.volume));
 	}
 
 	[Fact]

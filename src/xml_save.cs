@@ -97,7 +97,7 @@ public class xml_save : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// Start saves at once, so the file takes the label texts present when the scene starts.
-		XmlSave ();
+		// Start saves the label texts only when there is no file yet, so stored progress is kept.
+		if (!File.Exists (pathForDocumentsFile ("example.xml"))) XmlSave ();
 	}
 }

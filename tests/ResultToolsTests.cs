@@ -113,6 +113,14 @@ public class ResultToolsTests : SceneTest {
 		Do("scene tools", "wait 0.02");
 		Assert.Equal(("kim", "77", "5"), (Text("GUIT_ID"), Text("GUIT_Score_Best"), Text("GUIT_Gold_Total")));
 		Assert.Equal(("kim", "77", "5"), (Saved("example.xml", "row1"), Saved("example.xml", "row2/S1"), Saved("example.xml", "row3/G2")));
+		SetText("GUIT_Score_Best", "88");
+		Get<xml_save>("xml_save").XmlSave();
+		Assert.Equal("88", Saved("example.xml", "row2/S1"));
+		// A scene start with nothing read keeps the stored profile.
+		Do("scene tools");
+		Obj("xml_read").SetActive(false);
+		Do("wait 0.02");
+		Assert.Equal(("kim", "88"), (Saved("example.xml", "row1"), Saved("example.xml", "row2/S1")));
 	}
 
 	[Fact]

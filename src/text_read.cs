@@ -43,6 +43,8 @@ public class text_read : MonoBehaviour
 		print (filePath+"GGG");
 
 		/*-------------以下讀取XML--------------------*/
+		// Before the first save there is no file: the labels keep their text.
+		if (!File.Exists (filePath)) return;
 		//準備一下讀取檔案
 		StreamReader reader = File.OpenText (filePath);
 		//讀取檔案中的第一行

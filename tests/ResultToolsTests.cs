@@ -105,6 +105,13 @@ public class ResultToolsTests : SceneTest {
 		string file = Path.Combine(Dir, "example.xml");
 		Assert.Equal("1000", File.ReadAllLines(file)[0]);
 		Assert.Equal(("1000", file), (Text("Gold"), Text("Life")));
+		// Before the first save, text_read and text_save_read find no file: the second writes it.
+		File.Delete(file);
+		Do("scene tools");
+		Obj("text_save").SetActive(false);
+		Do("wait 0.02");
+		Assert.Equal("1000", File.ReadAllLines(file)[0]);
+		Assert.DoesNotContain(log, line => line.StartsWith("FileNotFoundException"));
 	}
 
 	[Fact]

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.IO;
 using System.Xml;
 using System;
+using System.Collections;
 
 //read xml ！！！！！！！！！！important read .xml file from the stream
 public class xml_read_start : MonoBehaviour
@@ -22,8 +23,8 @@ public class xml_read_start : MonoBehaviour
 			tDocumentsPath = tDocumentsPath.Substring (0, tDocumentsPath.LastIndexOf ('/'));
 			return Path.Combine (Path.Combine (tDocumentsPath, "Documents"), filename);
 		} else if (Application.platform == RuntimePlatform.Android) {
+			// Android uses persistentDataPath itself, where Start copies the file.
 			string tDocumentsPath = Application.persistentDataPath;
-			tDocumentsPath = tDocumentsPath.Substring (0, tDocumentsPath.LastIndexOf ('/'));
 			return Path.Combine (tDocumentsPath, filename);
 		} else {
 			string tDocumentsPath = Application.dataPath + "/StreamingAssets";
@@ -69,8 +70,10 @@ public class xml_read_start : MonoBehaviour
 				ScoreCurrent.text = ScoreCurrents;
 				break;
 				
+			// The saver's row3 holds G1 (current) and G2 (total): the total is shown. XmlSave writes
+			// the gold as plain text.
 			case "row3":
-				string Golds = body.InnerText;
+				string Golds = body ["G2"] != null ? body ["G2"].InnerText : body.InnerText;
 				Gold.text = Golds;
 				break;
 				
@@ -163,10 +166,10 @@ public class xml_read_start : MonoBehaviour
 	
 	
 	// Use this for initialization
-	void Start ()
+	IEnumerator Start ()
 	{
-		// This path is persistentDataPath itself. On Android pathForDocumentsFile uses its parent
-		// folder, so XmlRead and XmlSave address a different file than Start does.
+		// This path is persistentDataPath itself, the file that XmlRead and XmlSave address on
+		// Android.
 		string filename = "example.xml";
 		string filepath = Application.persistentDataPath + "/" + filename; 
 		
@@ -175,6 +178,8 @@ public class xml_read_start : MonoBehaviour
 			// When the file is missing, it is filled from example.xml under assets/ inside the app
 			// archive. Later runs keep the stored copy.
 			WWW read = new WWW("jar:file://"+Application.dataPath+"!/assets/"+filename);
+			// The request loads in the background: its bytes are there once it is done.
+			yield return read;
 			File.WriteAllBytes(filepath, read.bytes);
 		}	
 		
@@ -191,7 +196,7 @@ public class xml_read_start : MonoBehaviour
 		foreach (XmlNode body in bodys) {
 			switch (body.Name) {			
 					case "row3":
-						string Golds = body.InnerText;
+						string Golds = body ["G2"] != null ? body ["G2"].InnerText : body.InnerText;
 						Gold.text = Golds;
 						break;
 			}				

@@ -141,14 +141,24 @@ public class ResultToolsTests : SceneTest {
 
 	[Fact]
 	public void FirstRunCopiesTheProfileOnlyWhenMissing() {
-		WriteProfile(goldCurrent: 5, goldTotal: 70);
-		Do("scene tools", "wait 0.02");
+		WriteProfile(id: "kim", goldCurrent: 5, goldTotal: 70);
+		Do("scene tools", "wait 0.05");
 		string copy = Path.Combine(Application.persistentDataPath, "example.xml");
 		Assert.Equal(File.ReadAllText(DataFile("example.xml")), File.ReadAllText(copy));
-		Assert.Equal("570", Text("Start_Gold"));
+		Assert.Equal("70", Text("Start_Gold"));
 		File.WriteAllText(copy, "<rows><row3>9</row3></rows>");
-		Do("scene tools", "wait 0.02");
+		Do("scene tools", "wait 0.05");
 		Assert.Equal("9", Text("Start_Gold"));
+		// On Android, XmlRead and XmlSave address the copy that Start loads.
+		File.Delete(copy);
+		Do("scene tools", "wait 0.05");
+		Application.platform = RuntimePlatform.Android;
+		Get<xml_read_start>("xml_read_start").XmlRead();
+		Assert.Equal(("kim", "70"), (Text("Start_ID"), Text("Start_Gold")));
+		SetText("Start_Gold", "42");
+		Get<xml_read_start>("xml_read_start").XmlSave();
+		Do("scene tools", "wait 0.05");
+		Assert.Equal("42", Text("Start_Gold"));
 	}
 
 	[Fact]

@@ -125,16 +125,19 @@ namespace UnityEngine {
 	}
 
 	/// <summary>Reads a local file. "jar:file://APK!/assets/NAME", where Unity packs StreamingAssets on
-	/// Android, reads APK/StreamingAssets/NAME.</summary>
+	/// Android, reads APK/StreamingAssets/NAME. As in Unity, the load takes time: bytes is empty
+	/// until a frame has run since the request was made.</summary>
 	public class WWW {
-		public readonly byte[] bytes;
+		readonly byte[] data;
+		readonly int frame = SceneHost.frameCount;
+		public byte[] bytes { get { return SceneHost.frameCount > frame ? data : new byte[0]; } }
 		public WWW(string url) {
 			string path = url;
 			if (path.StartsWith("jar:file://")) {
 				string[] parts = path.Substring("jar:file://".Length).Split(new[] { "!/assets/" }, StringSplitOptions.None);
 				path = Path.Combine(parts[0], "StreamingAssets", parts[1]);
 			}
-			bytes = File.ReadAllBytes(path);
+			data = File.ReadAllBytes(path);
 		}
 	}
 }

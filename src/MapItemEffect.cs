@@ -36,7 +36,7 @@ public class MapItemEffect : MonoBehaviour {
 	{
 		//增加遊戲時間
 		
-		GameObject itemfx = (GameObject)Instantiate(ItemFx1) as GameObject;
+		GameObject itemfx = Instantiate(ItemFx1) as GameObject;
 		
 		GameObject player = GameObject.Find("Player").gameObject;
 		float player_PosX = player.transform.position.x;

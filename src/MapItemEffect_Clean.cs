@@ -28,7 +28,7 @@ public class MapItemEffect_Clean : MonoBehaviour {
 	{
 			// Two effects are spawned at the player's ground position, height 1: the pickup visual
 			// and the collection visual.
-			GameObject itemfx = (GameObject)Instantiate(ItemFx) as GameObject;
+			GameObject itemfx = Instantiate(ItemFx) as GameObject;
 		
 		GameObject player = GameObject.Find("Player").gameObject;
 		float player_PosX = player.transform.position.x;
@@ -36,7 +36,7 @@ public class MapItemEffect_Clean : MonoBehaviour {
 		
 		itemfx.transform.position = new Vector3(player_PosX,1f,player_PosY);		
 		
-			GameObject getsfx = (GameObject)Instantiate(getFx) as GameObject;
+			GameObject getsfx = Instantiate(getFx) as GameObject;
 		
 
 		

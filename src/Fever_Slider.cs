@@ -40,7 +40,7 @@ public class Fever_Slider : MonoBehaviour {
 			nFeverItem.transform.position = new Vector3( 0, 0, 11);
 			float nMInus = maxFever/2 +1;
 			FeverText.guiText.text = nMInus.ToString();
-			StartCoroutine(ExampleT());
+			StartCoroutine(TimeItemBlink());
 		}
 		// The counter resets to 0, so this fires once per fill.
 		if(kk>=maxFever){
@@ -53,12 +53,12 @@ public class Fever_Slider : MonoBehaviour {
 			ngFeverItem.transform.position = new Vector3( 0, 0, 11);
 			FeverText.guiText.text = "0";
 
-			StartCoroutine(Example());
+			StartCoroutine(GoldItemBlink());
 		}
 
 	}
 
-	private IEnumerator Example() {
+	private IEnumerator GoldItemBlink() {
 		// This runs before the first yield, right after Update spawned and named the item, so this
 		// name must match the one set there.
 		GameObject  FeverItemC = GameObject.Find("Item_Gold_map");
@@ -100,7 +100,7 @@ public class Fever_Slider : MonoBehaviour {
 		FeverTitleN.SetActive(true);
 		Destroy(FeverItemC);
 	}
-	private IEnumerator ExampleT() {
+	private IEnumerator TimeItemBlink() {
 		GameObject  FeverItemC = GameObject.Find("Item_Time_map");
 
 		yield return new WaitForSeconds(8);

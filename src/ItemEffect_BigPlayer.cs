@@ -3,10 +3,10 @@ using System.Collections;
 
 public class ItemEffect_BigPlayer : MonoBehaviour{
 	void OnClick(){
-		StartCoroutine(Example());
+		StartCoroutine(BigPlayerEffect());
 	}
 
-	private IEnumerator Example(){
+	private IEnumerator BigPlayerEffect(){
 		// Moved far away instead of destroyed, because destroying it would stop this coroutine.
 		gameObject.transform.position = new Vector3(1000, 1000, 1000);
 

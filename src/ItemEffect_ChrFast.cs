@@ -8,9 +8,9 @@ public class ItemEffect_ChrFast : MonoBehaviour {
 	float fastSpeed=4.0f;
 	float nomalSpeed=2.5f;
 	void OnClick(){
-		StartCoroutine(Example());
+		StartCoroutine(ChrFastEffect());
 	}
-	private IEnumerator Example() {
+	private IEnumerator ChrFastEffect() {
 		GameObject MoveUp;
 		MoveUp = GameObject.Find ("Player");
 		MoveUp.GetComponent<Move_up> ().speed = fastSpeed;

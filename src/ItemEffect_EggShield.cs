@@ -14,10 +14,10 @@ public class ItemEffect_EggShield : MonoBehaviour {
 		// "ItemUsed" holds "1" while the effect runs and "0" once it ends.
 		ItemUseD = GameObject.Find("ItemUsed").guiText;
 		ItemUseD.text = "1";
-		StartCoroutine(Example ());
+		StartCoroutine(EggShieldEffect ());
 	}
 	
-	IEnumerator Example() {
+	IEnumerator EggShieldEffect() {
 		// The item is moved far off screen rather than destroyed, because destroying it would stop
 		// the coroutine it runs.
 		gameObject.transform.position = new Vector3 (1000,1000,1000);

@@ -13,10 +13,10 @@ public class ItemEffect_PassBlock : MonoBehaviour {
 		fx1.gameObject.name = "Item_Gold_map";
 		// The spawned effect is renamed and placed at a fixed point, z = 11.
 		fx1.transform.position = new Vector3(0,0,11);
-		StartCoroutine(Example ());
+		StartCoroutine(PassBlockEffect ());
 	}
 	
-	IEnumerator Example() {
+	IEnumerator PassBlockEffect() {
 		GameObject MapBlock = GameObject.Find("triggerBlock");
 		MapBlock.transform.position = new Vector3(0,-2f,0);
 		GameObject MapA = GameObject.Find("Map_stage_01_a");

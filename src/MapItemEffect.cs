@@ -77,10 +77,10 @@ public class MapItemEffect : MonoBehaviour {
 	void SpeedUp()
 	{
 
-		StartCoroutine(Example1());
+		StartCoroutine(SpeedUpEffect());
 	}
 
-	IEnumerator Example1()
+	IEnumerator SpeedUpEffect()
 	{
 		GameObject MoveUp = GameObject.Find("Player");
 		// Boosted speed is 4 in all four directions; after 8 seconds it is set back to 2.5, which
@@ -115,10 +115,10 @@ public class MapItemEffect : MonoBehaviour {
 	void Magnet()
 	{
 
-		StartCoroutine(Example2());
+		StartCoroutine(MagnetEffect());
 	}
 	
-	IEnumerator Example2()
+	IEnumerator MagnetEffect()
 	{
 
 		gameObject.transform.position = new Vector3(1000,1000,1000);
@@ -171,10 +171,10 @@ public class MapItemEffect : MonoBehaviour {
 	void Clean()
 	{
 		
-		StartCoroutine(Example3());
+		StartCoroutine(CleanEffect());
 	}
 	
-	IEnumerator Example3()
+	IEnumerator CleanEffect()
 	{
 
 		GameObject MapBlock = GameObject.Find("triggerBlock");
@@ -267,10 +267,10 @@ public class MapItemEffect : MonoBehaviour {
 		// is reset to "0" when the shield ends.
 		ItemUseD.text = "1";
 		
-		StartCoroutine(Example4());
+		StartCoroutine(ShieldEggEffect());
 	}
 
-	IEnumerator Example4()
+	IEnumerator ShieldEggEffect()
 	{
 		
 		//把效果移開

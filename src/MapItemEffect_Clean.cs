@@ -13,7 +13,7 @@ public class MapItemEffect_Clean : MonoBehaviour {
 	void OnTriggerEnter(Collider other)
 	{
 		// Both tags lead to Clean(); a second touch cannot happen after the first because the
-		// pickup is moved away in Example3.
+		// pickup is moved away in CleanEffect.
 		if(other.gameObject.tag =="Player"){
 			Clean();
 			
@@ -46,10 +46,10 @@ public class MapItemEffect_Clean : MonoBehaviour {
 		
 		getsfx.transform.position = new Vector3(player1_PosX,1f,player1_PosY);
 		
-		StartCoroutine(Example3());
+		StartCoroutine(CleanEffect());
 	}
 	
-	IEnumerator Example3()
+	IEnumerator CleanEffect()
 	{
 		
 		// triggerBlock drops to y = -2 and Map_stage_01_a to y = -1.7, so both are lower while the

@@ -47,7 +47,7 @@ public class MapItemEffect_Magnet : MonoBehaviour {
 		getFx_make.transform.position = new Vector3(get_fxPositionX,1,get_fxPositionZ);
 
 
-		StartCoroutine (Example2());
+		StartCoroutine (MagnetEffect());
 	}
 
 	
@@ -55,7 +55,7 @@ public class MapItemEffect_Magnet : MonoBehaviour {
 	/// The item is parked far away rather than destroyed, because destroying it would stop this
 	/// coroutine. Parking also keeps it from being touched again.
 	/// </summary>
-	IEnumerator Example2()	{
+	IEnumerator MagnetEffect()	{
 		gameObject.transform.position = new Vector3(1000f,1000f,1000f);
 		GameObject BigColl = GameObject.Find("collider_Big");
 		// Bringing collider_Big to local zero enlarges the pickup area until it is sent back to

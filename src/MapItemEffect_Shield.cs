@@ -45,10 +45,10 @@ public class MapItemEffect_Shield : MonoBehaviour {
 		float get_fxPositionZ = getfxPosition.transform.position.z;		
 		getFx_make.transform.position = new Vector3(get_fxPositionX,1,get_fxPositionZ);
 		
-		StartCoroutine (Example4());
+		StartCoroutine (ShieldEggEffect());
 	}
 
-	IEnumerator Example4()	{
+	IEnumerator ShieldEggEffect()	{
 		// Parked instead of destroyed so this coroutine keeps running, and so it cannot be picked
 		// up twice.
 		gameObject.transform.position = new Vector3(1000f,1000f,1000f);

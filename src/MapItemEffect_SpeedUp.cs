@@ -45,12 +45,12 @@ public class MapItemEffect_SpeedUp : MonoBehaviour {
 		getFx_make.transform.position = new Vector3(get_fxPositionX,1,get_fxPositionZ);
 
 
-		StartCoroutine (Example1());
+		StartCoroutine (SpeedUpEffect());
 	}
 
 
 
-	IEnumerator Example1()	{
+	IEnumerator SpeedUpEffect()	{
 		
 		// The "Player" object must carry all four move components, or GetComponent returns null
 		// here.

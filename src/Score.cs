@@ -22,7 +22,7 @@ public class Score : MonoBehaviour
 		// Each egg adds 100: 4 eggs plus a score of 250 gives 650.
 		total = sum + S;
 
-		StartCoroutine(Example(50, S, total, ScoreText));
+		StartCoroutine(ScoreAni(50, S, total, ScoreText));
 	}
 	void Awake()
 	{
@@ -39,7 +39,7 @@ public class Score : MonoBehaviour
 			
 		}
 	}
-	IEnumerator Example(int step, int Min, int Max, GUIText targetText)
+	IEnumerator ScoreAni(int step, int Min, int Max, GUIText targetText)
 	{
 		// From 250 to 650 in steps of 50 this loops 9 times and ends showing Max.
 		int Min1 = Min / step;

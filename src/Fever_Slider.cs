@@ -24,26 +24,26 @@ public class Fever_Slider : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		string aa = FeverText.guiText.text;
-		float kk;
-		// If the text does not parse, kk is 0, so the slider empties and nothing spawns.
-		float.TryParse(aa, out kk);
+		string feverGet = FeverText.guiText.text;
+		float fever;
+		// If the text does not parse, fever is 0, so the slider empties and nothing spawns.
+		float.TryParse(feverGet, out fever);
 		// With maxFever 100, "50" gives 0.5 and "100" gives 1.0.
-		float hh = kk/maxFever;
-		slider.sliderValue=hh;
+		float value = fever/maxFever;
+		slider.sliderValue=value;
 		// Fires only on an exact match with half. The counter is then set to half plus one (51 for
 		// 100), so the next frame does not spawn again.
-		if(kk==maxFever/2){
+		if(fever==maxFever/2){
 			GameObject nFeverItem;
 			nFeverItem = Instantiate(TimeItem) as GameObject;
 			nFeverItem.gameObject.name = "Item_Time_map";
 			nFeverItem.transform.position = new Vector3( 0, 0, 11);
-			float nMInus = maxFever/2 +1;
-			FeverText.guiText.text = nMInus.ToString();
+			float halfPlusOne = maxFever/2 +1;
+			FeverText.guiText.text = halfPlusOne.ToString();
 			StartCoroutine(TimeItemBlink());
 		}
 		// The counter resets to 0, so this fires once per fill.
-		if(kk>=maxFever){
+		if(fever>=maxFever){
 			FeverTitle.SetActive(true);
 			FeverTitleN.SetActive(false);
 			GameObject ngFeverItem;

@@ -15,12 +15,12 @@ public class GoldGet : MonoBehaviour {
 		currgold  = GameObject.Find ("GUIT_Gold_Current").guiText;
 
 		
-		string gg = currgold.guiText.text;
+		string goldText = currgold.guiText.text;
 		int goldcurr;
 		// Unparseable gold text counts as 0, so it becomes "10".
-		int.TryParse(gg, out goldcurr);
-		int ggoldcurr = goldcurr + 10;
-		currgold.guiText.text = ggoldcurr.ToString ();
+		int.TryParse(goldText, out goldcurr);
+		int newGold = goldcurr + 10;
+		currgold.guiText.text = newGold.ToString ();
 		
 		GameObject gFxObj;
 
@@ -33,10 +33,10 @@ public class GoldGet : MonoBehaviour {
 
 		GameObject ggetFx;
 		ggetFx = Instantiate(getFx) as GameObject;
-		GameObject pos = GameObject.Find("Player").gameObject;
+		GameObject player = GameObject.Find("Player").gameObject;
 		
-		float px = pos.transform.position.x;
-		float pz = pos.transform.position.z;
+		float px = player.transform.position.x;
+		float pz = player.transform.position.z;
 		ggetFx.transform.position = new Vector3(px, 1.0f, pz );
 		
 		// Hidden rather than destroyed.

@@ -6,23 +6,23 @@ public class Score : MonoBehaviour
 	public GUIText eggCount;
 	public GUIText ScoreText;
 	public GUIText TimeText;
-	int S = 0;
+	int score = 0;
 	int total = 0;
 
 	void ScoreCount()
 	{
 		string scoretxt = ScoreText.guiText.text;
-		int.TryParse(scoretxt, out S);
+		int.TryParse(scoretxt, out score);
 		//      multiple egg 100
 
-		string eggCouttxt = eggCount.guiText.text; 
-		int eggCounnt;
-		int.TryParse(eggCouttxt , out eggCounnt);
-		int sum = eggCounnt*100;
+		string eggCounttxt = eggCount.guiText.text; 
+		int eggNum;
+		int.TryParse(eggCounttxt , out eggNum);
+		int sum = eggNum*100;
 		// Each egg adds 100: 4 eggs plus a score of 250 gives 650.
-		total = sum + S;
+		total = sum + score;
 
-		StartCoroutine(ScoreAni(50, S, total, ScoreText));
+		StartCoroutine(ScoreAni(50, score, total, ScoreText));
 	}
 	void Awake()
 	{

@@ -20,9 +20,9 @@ public class Srart_data_Load : MonoBehaviour {
 		int getIntegerValueGT; 
 		int.TryParse(getTextValueGT, out getIntegerValueGT); 
 		// "#,###" turns 0 or unparseable text into an empty label; 1500 shows as "1,500".
-		string JjGold = getIntegerValueGT.ToString("#,###");
-		UILabel JjGoldToUI = GameObject.Find( "Tx_Gold_Count_T" ).GetComponent<UILabel>();
-		JjGoldToUI.text = JjGold;
+		string TxGoldTotalNow = getIntegerValueGT.ToString("#,###");
+		UILabel TxGoldCountNToUI = GameObject.Find( "Tx_Gold_Count_T" ).GetComponent<UILabel>();
+		TxGoldCountNToUI.text = TxGoldTotalNow;
 
 		string getTextValueSB = TxScoreBest.guiText.text; 
 		int getIntegerValueSB; 

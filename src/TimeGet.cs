@@ -15,11 +15,11 @@ public class TimeGet : MonoBehaviour
 			return;
 		}
 		string TimeGettxt = timeText.guiText.text;
-		int inTiem;
-		int.TryParse(TimeGettxt , out inTiem);
+		int time;
+		int.TryParse(TimeGettxt , out time);
 		// Adds 5 to the whole seconds shown, dropping any fraction: text "12" sets the timer to
 		// 17.
-		int sum = inTiem + 5;
+		int sum = time + 5;
 		timeText.GetComponent<Timer>().Seconds = sum;
 		GameObject fxContainer1;
 		fxContainer1 = Instantiate(FxObj) as GameObject;

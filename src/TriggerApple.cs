@@ -49,31 +49,31 @@ public class TriggerApple : MonoBehaviour
 		float x = player_position.transform.position.x;
 		float z = player_position.transform.position.z;
 		fxContainer2.transform.position = new Vector3(x,1,z);
-		GUIText gg = GameObject.Find ("totalEgg").guiText;
+		GUIText eggCount = GameObject.Find ("totalEgg").guiText;
 		
 		//총 사과 값
-		string ggx = gg.guiText.text; 
+		string eggCounttxt = eggCount.guiText.text; 
 		int totalEgg;
 		// Unparseable counter text reads as 0; one apple adds 1 apple, 100 score and 10 fever.
-		int.TryParse(ggx , out totalEgg);
+		int.TryParse(eggCounttxt , out totalEgg);
 		int sum = totalEgg+1;
-		gg.guiText.text = sum.ToString();
+		eggCount.guiText.text = sum.ToString();
 		
 		
 		
 		
-		GUIText ggx2 = GameObject.Find ("GUIT_Score_Current").guiText;
-		string ggg2 = ggx2.guiText.text; 
+		GUIText scoreCount = GameObject.Find ("GUIT_Score_Current").guiText;
+		string scoretxt = scoreCount.guiText.text; 
 		int score;
-		int.TryParse(ggg2 , out score);
+		int.TryParse(scoretxt , out score);
 		int sum2 = score+100;
-		ggx2.guiText.text = sum2.ToString();
+		scoreCount.guiText.text = sum2.ToString();
 		
 		GUIText leftFever = GameObject.Find ("FeverCount").guiText;
-		string leftFeverx = leftFever.guiText.text; 
-		int Fe;
-		int.TryParse(leftFeverx , out Fe);
-		int total2 = Fe+10;
+		string fevertxt = leftFever.guiText.text; 
+		int fever;
+		int.TryParse(fevertxt , out fever);
+		int total2 = fever+10;
 		leftFever.guiText.text = total2.ToString();
 		
 		
@@ -82,8 +82,8 @@ public class TriggerApple : MonoBehaviour
 		string UserAp= UserOwnApple.guiText.text; 
 		int UApple;
 		int.TryParse(UserAp , out UApple);//어플먹으면 사과1개가 추가가 된다
-		int totalag = UApple+1;
-		UserOwnApple.guiText.text = totalag.ToString();
+		int totalApple = UApple+1;
+		UserOwnApple.guiText.text = totalApple.ToString();
 		
 		GameObject appleTemp = Instantiate(Apple) as GameObject;
 		appleTemp.transform.parent = GameObject.Find("Map_Item").transform;

@@ -59,25 +59,25 @@ public class TriggerApple3 : MonoBehaviour
 		
 		
 		//총 사과 값
-		string ggx = totalEgg.guiText.text; 
+		string eggCounttxt = totalEgg.guiText.text; 
 		int Total;
-		int.TryParse(ggx , out Total);
+		int.TryParse(eggCounttxt , out Total);
 		// Worth 3 eggs, 300 score and 10 fever, independent of the 10 segments added.
 		int sum = Total+3;
 		totalEgg.guiText.text = sum.ToString();
 		
 		//총 스코아 값
-		string ggx2 = Score.guiText.text; 
-		int S;
-		int.TryParse(ggx2 , out S);
-		int SS = S+300;
-		Score.guiText.text = SS.ToString();
+		string scoretxt = Score.guiText.text; 
+		int score;
+		int.TryParse(scoretxt , out score);
+		int newScore = score+300;
+		Score.guiText.text = newScore.ToString();
 		//총 피버 값
-		string ggxd = Fever.guiText.text; 
-		int F;
-		int.TryParse(ggxd , out F);
-		int FF = F+10;
-		Fever.guiText.text = FF.ToString();
+		string fevertxt = Fever.guiText.text; 
+		int fever;
+		int.TryParse(fevertxt , out fever);
+		int newFever = fever+10;
+		Fever.guiText.text = newFever.ToString();
 		
 		
 	}

@@ -14,27 +14,27 @@ public class TriggerBox_down : MonoBehaviour {
 			
 			GameObject bump = Instantiate(bumpFx) as GameObject;
 			GameObject player = GameObject.Find("Player").gameObject;
-			float xxx = player.transform.position.x;
-			float zzz = player.transform.position.z;
-			bump.transform.position = new Vector3(xxx,1,zzz);
+			float playerX = player.transform.position.x;
+			float playerZ = player.transform.position.z;
+			bump.transform.position = new Vector3(playerX,1,playerZ);
 			
 			//Life-1
-			GUIText myCount2 = GameObject.Find ("LifeCount").guiText;
-			string lastCount2 = myCount2.guiText.text;
-			int numAdd2;
-			int.TryParse (lastCount2, out numAdd2);
+			GUIText life = GameObject.Find ("LifeCount").guiText;
+			string lifetxt = life.guiText.text;
+			int lifeint;
+			int.TryParse (lifetxt, out lifeint);
 			// Unparsable text counts as 0, and there is no floor, so "0" becomes "-1".
-			int numStart2 = numAdd2-1;
-			myCount2.guiText.text = numStart2.ToString ();
+			int newLife = lifeint-1;
+			life.guiText.text = newLife.ToString ();
 			
 			//checkItem1-7-9
 			GUIText ItemCount = GameObject.Find("ItemUsed").guiText;
-			int eggCounnt = GameObject.FindGameObjectsWithTag("egg").Length;
+			int eggNum = GameObject.FindGameObjectsWithTag("egg").Length;
 			
 			// Only the exact text "0" breaks the tail; any other value, empty included, keeps it.
 			if(ItemCount.text == "0")
 			{
-				if(eggCounnt>=1)
+				if(eggNum>=1)
 				{
 					//item crack fx
 					GameObject crackFx = Instantiate(eggCrackFx) as GameObject;
@@ -57,21 +57,19 @@ public class TriggerBox_down : MonoBehaviour {
 			}
 			
 			//Combo = 0
-			GUIText myCount22 = GameObject.Find("EggComboCount").guiText;
-			string lastCount22 = myCount22.guiText.text;
-			myCount22.guiText.text = "0";
+			GUIText EggComboCount = GameObject.Find("EggComboCount").guiText;
+			EggComboCount.guiText.text = "0";
 			
 			//Combo Status OFF
 			GameObject show_Combo = GameObject.Find("L_Combo_count").gameObject;
 			show_Combo.GetComponent<UILabel>().enabled = false;
 			
 			//change color
-			GameObject Ch_down_player = player;
 			// Turn away from the bottom wall: only Move_up stays on, with the Up mesh shown.
-			Ch_down_player.GetComponent<Move_up>().enabled = true;
-			Ch_down_player.GetComponent<Move_down>().enabled = false;
-			Ch_down_player.GetComponent<Move_right>().enabled = false;
-			Ch_down_player.GetComponent<Move_left>().enabled = false;
+			player.GetComponent<Move_up>().enabled = true;
+			player.GetComponent<Move_down>().enabled = false;
+			player.GetComponent<Move_right>().enabled = false;
+			player.GetComponent<Move_left>().enabled = false;
 			
 		  	GameObject Player_up = GameObject.Find ("Ch_D_Run_Up").gameObject;
 			GameObject Player_down = GameObject.Find ("Ch_D_Run_Down").gameObject;

@@ -63,10 +63,10 @@ public class WallBlock : MonoBehaviour {
                     // The crack effect sits at the tail's x and z at height 1, the same height as
                     // the bump effect.
                     GameObject eggCrackFxInstant = Instantiate (eggCrackFx) as GameObject;
-                    float EggComboCount_Length = tail.transform.position.x;
-                    float EggComboCount_Width = tail.transform.position.z;
+                    float tailX = tail.transform.position.x;
+                    float tailZ = tail.transform.position.z;
 
-                    eggCrackFxInstant.transform.position = new Vector3 (EggComboCount_Length, 1f, EggComboCount_Width);
+                    eggCrackFxInstant.transform.position = new Vector3 (tailX, 1f, tailZ);
                 }
 
                 // Destroy is deferred to the end of the frame, so an egg's own Update may still
@@ -78,9 +78,7 @@ public class WallBlock : MonoBehaviour {
             }
 
             GUIText EggComboCount = GameObject.Find ("EggComboCount").guiText;
-            string EggComboCount_Text = EggComboCount.guiText.text;
-            // The combo count is reset whether or not a shield is up. The old text is read into
-            // EggComboCount_Text but never used.
+            // The combo count is reset whether or not a shield is up.
             EggComboCount.guiText.text = "0";
 
             GameObject obj1 = GameObject.Find ("L_Combo_count").gameObject;
@@ -126,10 +124,10 @@ public class WallBlock : MonoBehaviour {
                 // 다쳐도 만들어진 몸체로 구별이 가지 않게
                 if (EggObjCount.Length >= 1) {
                     GameObject eggCrackFxInstant = Instantiate (eggCrackFx) as GameObject;
-                    float EggComboCount_Length = tail.transform.position.x;
-                    float EggComboCount_Width = tail.transform.position.z;
+                    float tailX = tail.transform.position.x;
+                    float tailZ = tail.transform.position.z;
 
-                    eggCrackFxInstant.transform.position = new Vector3 (EggComboCount_Length, 1f, EggComboCount_Width);
+                    eggCrackFxInstant.transform.position = new Vector3 (tailX, 1f, tailZ);
                 }
 
                 GameObject[] EggObj = GameObject.FindGameObjectsWithTag ("egg");
@@ -139,7 +137,6 @@ public class WallBlock : MonoBehaviour {
             }
 
             GUIText EggComboCount = GameObject.Find ("EggComboCount").guiText;
-            string EggComboCount_Text = EggComboCount.guiText.text;
             EggComboCount.guiText.text = "0";
 
             GameObject obj1 = GameObject.Find ("L_Combo_count").gameObject;
@@ -181,10 +178,10 @@ public class WallBlock : MonoBehaviour {
                 // 다쳐도 만들어진 몸체로 구별이 가지 않게
                 if (EggObjCount.Length >= 1) {
                     GameObject eggCrackFxInstant = Instantiate (eggCrackFx) as GameObject;
-                    float EggComboCount_Length = tail.transform.position.x;
-                    float EggComboCount_Width = tail.transform.position.z;
+                    float tailX = tail.transform.position.x;
+                    float tailZ = tail.transform.position.z;
 
-                    eggCrackFxInstant.transform.position = new Vector3 (EggComboCount_Length, 1f, EggComboCount_Width);
+                    eggCrackFxInstant.transform.position = new Vector3 (tailX, 1f, tailZ);
                 }
 
                 GameObject[] EggObj = GameObject.FindGameObjectsWithTag ("egg");
@@ -194,7 +191,6 @@ public class WallBlock : MonoBehaviour {
             }
 
             GUIText EggComboCount = GameObject.Find ("EggComboCount").guiText;
-            string EggComboCount_Text = EggComboCount.guiText.text;
             EggComboCount.guiText.text = "0";
 
             GameObject obj1 = GameObject.Find ("L_Combo_count").gameObject;
@@ -237,10 +233,10 @@ public class WallBlock : MonoBehaviour {
                 // 다쳐도 만들어진 몸체로 구별이 가지 않게
                 if (EggObjCount.Length >= 1) {
                     GameObject eggCrackFxInstant = Instantiate (eggCrackFx) as GameObject;
-                    float EggComboCount_Length = tail.transform.position.x;
-                    float EggComboCount_Width = tail.transform.position.z;
+                    float tailX = tail.transform.position.x;
+                    float tailZ = tail.transform.position.z;
 
-                    eggCrackFxInstant.transform.position = new Vector3 (EggComboCount_Length, 1f, EggComboCount_Width);
+                    eggCrackFxInstant.transform.position = new Vector3 (tailX, 1f, tailZ);
                 }
 
                 GameObject[] EggObj = GameObject.FindGameObjectsWithTag ("egg");
@@ -250,7 +246,6 @@ public class WallBlock : MonoBehaviour {
             }
 
             GUIText EggComboCount = GameObject.Find ("EggComboCount").guiText;
-            string EggComboCount_Text = EggComboCount.guiText.text;
             EggComboCount.guiText.text = "0";
 
             GameObject obj1 = GameObject.Find("L_Combo_count").gameObject;

@@ -49,9 +49,7 @@ public class crack_egg : MonoBehaviour {
                 Destroy (gameObject);
 
                 // 몸체 달걀 파괴시 콤보 및 텍스트 초기화
-                string EggComboCount_Text;
                 GUIText EggComboCount = GameObject.Find ("EggComboCount").guiText;
-                EggComboCount_Text = EggComboCount.guiText.text;
                 EggComboCount.guiText.text = "0";
 
                 GameObject obj1 = GameObject.Find ("L_Combo_count").gameObject;

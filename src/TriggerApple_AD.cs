@@ -212,9 +212,9 @@ public class TriggerApple_AD : MonoBehaviour {
 		
 		// This advances the cycle after placing the apple. For example "4" becomes 5 and "10"
 		// becomes 1. Text that does not parse becomes 1, so the next apple again reads "1".
-		int adNumberVlue = 0;
-		int.TryParse(adNumberStr, out adNumberVlue);
-		int adAddValue = adNumberVlue + 1;
+		int adNumberValue = 0;
+		int.TryParse(adNumberStr, out adNumberValue);
+		int adAddValue = adNumberValue + 1;
 		if(adAddValue > 10){
 			adAddValue = 1;
 			adNumber.guiText.text = adAddValue.ToString();

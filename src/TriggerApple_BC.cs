@@ -94,33 +94,33 @@ public class TriggerApple_BC : MonoBehaviour {
 		InitTrigger.transform.position = new Vector3 (x2, 1, z2);
 		
 		GUIText totalEgg = GameObject.Find ("totalEgg").guiText;
-		string text1 = totalEgg.guiText.text;      // 取得物件目前的數值
-		int intText1;
+		string eggtxt = totalEgg.guiText.text;      // 取得物件目前的數值
+		int eggint;
 		// TryParse yields 0 on empty or non-numeric text, so a blank counter becomes "1" here
 		// rather than failing.
-		int.TryParse(text1, out intText1);    // 轉型態： string->int 
-		int  eggNum  = intText1 + 1;               // 數值 ＋ 1 
+		int.TryParse(eggtxt, out eggint);    // 轉型態： string->int 
+		int  eggNum  = eggint + 1;               // 數值 ＋ 1 
 		totalEgg.guiText.text = eggNum.ToString();     //int.text字型只能是string   //string.ToString()->string  
 			
 		GUIText Score_Current = GameObject.Find("GUIT_Score_Current").guiText;
-		string text2 = Score_Current.guiText.text;      // 取得物件目前的數值
-		int intText2;
-		int.TryParse(text2, out intText2);    // 轉型態： string->int 
-		int score  = intText2 + 100;               // 數值 ＋ 100 
+		string scoretxt = Score_Current.guiText.text;      // 取得物件目前的數值
+		int scoreint;
+		int.TryParse(scoretxt, out scoreint);    // 轉型態： string->int 
+		int score  = scoreint + 100;               // 數值 ＋ 100 
 		Score_Current.guiText.text = score.ToString();     //int.text字型只能是string   //string.ToString()->string  
 
 		GUIText FeverCount = GameObject.Find("FeverCount").guiText;
-		string text3 = FeverCount.guiText.text;      // 取得物件目前的數值
-		int intText3;
-		int.TryParse(text3, out intText3);    // 轉型態： string->int 
-		int FeverScore  = intText3 + 10 ;               // 數值 ＋ 10 
+		string fevertxt = FeverCount.guiText.text;      // 取得物件目前的數值
+		int feverint;
+		int.TryParse(fevertxt, out feverint);    // 轉型態： string->int 
+		int FeverScore  = feverint + 10 ;               // 數值 ＋ 10 
 		FeverCount.guiText.text = FeverScore.ToString();     //int.text字型只能是string   //string.ToString()->string  
 
 		GUIText AppleNumber_B = GameObject.Find("AppleNumber_B").guiText;
 		// The counter names which row2 cell gets the next apple. Text "n" for 1 to 9 uses
 		// row2/p(n+1), e.g. "4" places it at p25. Any other text spawns nothing.
-		string text4 = AppleNumber_B.guiText.text;
-	  	if( text4 == "1" )
+		string appleNumtxt = AppleNumber_B.guiText.text;
+	  	if( appleNumtxt == "1" )
 		{	
 			GameObject InitApple  = (GameObject)Instantiate (Apple);
 			// Scale is set after parenting, so 0.25 is relative to Map_Item. The position is set
@@ -130,56 +130,56 @@ public class TriggerApple_BC : MonoBehaviour {
 			Vector3 Pos = BlockPosition(p22);
 			InitApple.transform.position = Pos;
 		}
-	  	if( text4 == "2" )
+	  	if( appleNumtxt == "2" )
 		{	GameObject InitApple  = (GameObject)Instantiate (Apple);
 			InitApple.transform.parent = GameObject.Find("Map_Item").transform;
 			InitApple.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos = BlockPosition(p23);
 			InitApple.transform.position = Pos;
 		}
-	  	if( text4 == "3" )
+	  	if( appleNumtxt == "3" )
 		{	GameObject InitApple  = (GameObject)Instantiate (Apple);
 			InitApple.transform.parent = GameObject.Find("Map_Item").transform;
 			InitApple.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos = BlockPosition(p24);
 			InitApple.transform.position = Pos;
 		}
-	  	if( text4 == "4" )
+	  	if( appleNumtxt == "4" )
 		{	GameObject InitApple  = (GameObject)Instantiate (Apple);
 			InitApple.transform.parent = GameObject.Find("Map_Item").transform;
 			InitApple.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos = BlockPosition(p25);
 			InitApple.transform.position = Pos;
 		}
-	  	if( text4 == "5" )
+	  	if( appleNumtxt == "5" )
 		{	GameObject InitApple  = (GameObject)Instantiate (Apple);
 			InitApple.transform.parent = GameObject.Find("Map_Item").transform;
 			InitApple.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos = BlockPosition(p26);
 			InitApple.transform.position = Pos;
 		}
-	  	if( text4 == "6" )
+	  	if( appleNumtxt == "6" )
 		{	GameObject InitApple  = (GameObject)Instantiate (Apple);
 			InitApple.transform.parent = GameObject.Find("Map_Item").transform;
 			InitApple.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos = BlockPosition(p27);
 			InitApple.transform.position = Pos;
 		}
-	  	if( text4 == "7" )
+	  	if( appleNumtxt == "7" )
 		{	GameObject InitApple  = (GameObject)Instantiate (Apple);
 			InitApple.transform.parent = GameObject.Find("Map_Item").transform;
 			InitApple.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos = BlockPosition(p28);
 			InitApple.transform.position = Pos;
 		}
-	  	if( text4 == "8" )
+	  	if( appleNumtxt == "8" )
 		{	GameObject InitApple  = (GameObject)Instantiate (Apple);
 			InitApple.transform.parent = GameObject.Find("Map_Item").transform;
 			InitApple.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos = BlockPosition(p29);
 			InitApple.transform.position = Pos;
 		}
-	  	if( text4 == "9" )
+	  	if( appleNumtxt == "9" )
 		{	GameObject InitApple  = (GameObject)Instantiate (Apple);
 			InitApple.transform.parent = GameObject.Find("Map_Item").transform;
 			InitApple.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
@@ -188,7 +188,7 @@ public class TriggerApple_BC : MonoBehaviour {
 		}
 		
 	  	// "10" wraps back to the first cell, p21, closing the ten-cell cycle.
-	  	if( text4 == "10" )
+	  	if( appleNumtxt == "10" )
 		{	GameObject InitApple  = (GameObject)Instantiate (Apple);
 			InitApple.transform.parent = GameObject.Find("Map_Item").transform;
 			InitApple.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
@@ -196,11 +196,11 @@ public class TriggerApple_BC : MonoBehaviour {
 			InitApple.transform.position = Pos;
 		}
 		
-		int intText4;
+		int appleNumint;
 		// The counter advances 1 to 10 and then back to 1, e.g. "10" becomes "1". Unparseable text
 		// becomes "1", and that pickup spawns no apple.
-		int.TryParse(text4, out intText4);
-		int AppleNum   = intText4 + 1;
+		int.TryParse(appleNumtxt, out appleNumint);
+		int AppleNum   = appleNumint + 1;
 		if( AppleNum > 10 ){
 			AppleNum = 1;
 			AppleNumber_B.guiText.text = AppleNum.ToString();
@@ -211,12 +211,12 @@ public class TriggerApple_BC : MonoBehaviour {
 		
 		//根據取得的條件不同產生不同的道具
 		GUIText Combo_count = GameObject.Find("EggComboCount").guiText;
-		// text5 keeps the value from before the increment below, so every branch tests the old
+		// combotxt keeps the value from before the increment below, so every branch tests the old
 		// count. For example, when "2" becomes "3", the EggItem3 branch runs.
-		string text5 = Combo_count.guiText.text;
-		int intText5;
-		int.TryParse(text5, out intText5);
-		int Combo  = intText5 + 1;               // 數值 ＋ 1 
+		string combotxt = Combo_count.guiText.text;
+		int comboint;
+		int.TryParse(combotxt, out comboint);
+		int Combo  = comboint + 1;               // 數值 ＋ 1 
 		Combo_count.guiText.text = Combo.ToString();     //int.text字型只能是string   //string.ToString()->string  
 		
 		// The combo label and its effect are switched on at every pickup, whatever the count.
@@ -226,7 +226,7 @@ public class TriggerApple_BC : MonoBehaviour {
 		
 		// Matches are exact string comparisons, so text such as "02" triggers nothing even though
 		// it parses as 2.
-		if( text5 == "2" ){
+		if( combotxt == "2" ){
 			GameObject InitEggItem3  = (GameObject)Instantiate (EggItem3);
 			InitEggItem3.transform.parent = GameObject.Find("Map_Item").transform;
 			InitEggItem3.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
@@ -235,11 +235,11 @@ public class TriggerApple_BC : MonoBehaviour {
 		}
 		// A letter spawns only while its Awsome_ counter reads exactly "0". Any other text,
 		// including blank, skips it.
-		if( text5 == "3" ){
+		if( combotxt == "3" ){
 			//AWSOM :: A
 			GUIText Awsome_A = GameObject.Find("Awsome_A").guiText;
-			string text6 = Awsome_A.guiText.text;
-			if( text6 == "0" )
+			string awsomeAtxt = Awsome_A.guiText.text;
+			if( awsomeAtxt == "0" )
 			{	
 				GameObject InitAwsomeA  = (GameObject)Instantiate (AwsomeA);
 				// The fixed name replaces the "(Clone)" suffix that Instantiate adds.
@@ -250,17 +250,17 @@ public class TriggerApple_BC : MonoBehaviour {
 				InitAwsomeA.transform.position = Pos3;
 			}
 		}
-		if( text5 == "4" ){
-			GameObject InitEggItem3  = (GameObject)Instantiate (EggItem5);
-			InitEggItem3.transform.parent = GameObject.Find("Map_Item").transform;
-			InitEggItem3.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
+		if( combotxt == "4" ){
+			GameObject InitEggItem5  = (GameObject)Instantiate (EggItem5);
+			InitEggItem5.transform.parent = GameObject.Find("Map_Item").transform;
+			InitEggItem5.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos4 = BlockPosition(p44);
-			InitEggItem3.transform.position = Pos4;
+			InitEggItem5.transform.position = Pos4;
 		}
-		if( text5 == "5" ){
+		if( combotxt == "5" ){
 			GUIText Awsome_W = GameObject.Find("Awsome_W").guiText;
-			string text7 = Awsome_W.guiText.text;
-			if( text7 == "0" )
+			string awsomeWtxt = Awsome_W.guiText.text;
+			if( awsomeWtxt == "0" )
 			{	
 				GameObject InitAwsomeW  = (GameObject)Instantiate (AwsomeW);
 				InitAwsomeW.gameObject.name = "AwsomeW";	
@@ -271,102 +271,102 @@ public class TriggerApple_BC : MonoBehaviour {
 				InitAwsomeW.transform.position = Pos5;
 			}
 		}
-		if( text5 == "6" ){
-			GameObject InitEggItem3  = (GameObject)Instantiate (EggItem7);
-			InitEggItem3.transform.parent = GameObject.Find("Map_Item").transform;
-			InitEggItem3.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
+		if( combotxt == "6" ){
+			GameObject InitEggItem7  = (GameObject)Instantiate (EggItem7);
+			InitEggItem7.transform.parent = GameObject.Find("Map_Item").transform;
+			InitEggItem7.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos6 = BlockPosition(p41);
-			InitEggItem3.transform.position = Pos6;
+			InitEggItem7.transform.position = Pos6;
 		}
-		if( text5 == "7" ){
+		if( combotxt == "7" ){
 			GUIText Awsome_S = GameObject.Find("Awsome_S").guiText;
-			string text8 = Awsome_S.guiText.text;
-			if( text8 == "0" )
+			string awsomeStxt = Awsome_S.guiText.text;
+			if( awsomeStxt == "0" )
 			{	
-				GameObject InitAwsomeW  = (GameObject)Instantiate (AwsomeS);
-				InitAwsomeW.gameObject.name = "AwsomeS";	
+				GameObject InitAwsomeS  = (GameObject)Instantiate (AwsomeS);
+				InitAwsomeS.gameObject.name = "AwsomeS";	
 				
-				InitAwsomeW.transform.parent = GameObject.Find("Map_Item").transform;
-				InitAwsomeW.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
+				InitAwsomeS.transform.parent = GameObject.Find("Map_Item").transform;
+				InitAwsomeS.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 				
 				Vector3 Pos5 = BlockPosition(p53);
-				InitAwsomeW.transform.position = Pos5;
+				InitAwsomeS.transform.position = Pos5;
 			}
 		}
-		if( text5 == "8" ){
-			GameObject InitEggItem3  = (GameObject)Instantiate (EggItem9);
-			InitEggItem3.transform.parent = GameObject.Find("Map_Item").transform;
-			InitEggItem3.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
+		if( combotxt == "8" ){
+			GameObject InitEggItem9  = (GameObject)Instantiate (EggItem9);
+			InitEggItem9.transform.parent = GameObject.Find("Map_Item").transform;
+			InitEggItem9.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos7 = BlockPosition(p43);
-			InitEggItem3.transform.position = Pos7;
+			InitEggItem9.transform.position = Pos7;
 		}
 		
-		if( text5 == "15" ){
+		if( combotxt == "15" ){
 			GUIText Awsome_O = GameObject.Find("Awsome_O").guiText;
-			string text9 = Awsome_O.guiText.text;
-			if( text9 == "0" )
+			string awsomeOtxt = Awsome_O.guiText.text;
+			if( awsomeOtxt == "0" )
 			{	
-				GameObject InitAwsomeW  = (GameObject)Instantiate (AwsomeO);
-				InitAwsomeW.gameObject.name = "AwsomeO";	
+				GameObject InitAwsomeO  = (GameObject)Instantiate (AwsomeO);
+				InitAwsomeO.gameObject.name = "AwsomeO";	
 				
-				InitAwsomeW.transform.parent = GameObject.Find("Map_Item").transform;
-				InitAwsomeW.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
+				InitAwsomeO.transform.parent = GameObject.Find("Map_Item").transform;
+				InitAwsomeO.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 				
 				Vector3 Pos5 = BlockPosition(p54);
-				InitAwsomeW.transform.position = Pos5;
+				InitAwsomeO.transform.position = Pos5;
 			}
 		}
-		if( text5 == "20" ){
+		if( combotxt == "20" ){
 			GUIText Awsome_M = GameObject.Find("Awsome_M").guiText;
-			string text10 = Awsome_M.guiText.text;
-			if( text10 == "0" )
+			string awsomeMtxt = Awsome_M.guiText.text;
+			if( awsomeMtxt == "0" )
 			{	
-				GameObject InitAwsomeW  = (GameObject)Instantiate (AwsomeM);
-				InitAwsomeW.gameObject.name = "AwsomeM";	
+				GameObject InitAwsomeM  = (GameObject)Instantiate (AwsomeM);
+				InitAwsomeM.gameObject.name = "AwsomeM";	
 				
-				InitAwsomeW.transform.parent = GameObject.Find("Map_Item").transform;
-				InitAwsomeW.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
+				InitAwsomeM.transform.parent = GameObject.Find("Map_Item").transform;
+				InitAwsomeM.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 				
 				Vector3 Pos5 = BlockPosition(p55);
-				InitAwsomeW.transform.position = Pos5;
+				InitAwsomeM.transform.position = Pos5;
 			}
 		}
-		if( text5 == "25" ){
+		if( combotxt == "25" ){
 			GUIText Awsome_E = GameObject.Find("Awsome_E").guiText;
-			string text11 = Awsome_E.guiText.text;
-			if( text11 == "0" )
+			string awsomeEtxt = Awsome_E.guiText.text;
+			if( awsomeEtxt == "0" )
 			{	
-				GameObject InitAwsomeW  = (GameObject)Instantiate (AwsomeE);
-				InitAwsomeW.gameObject.name = "AwsomeE";	
+				GameObject InitAwsomeE  = (GameObject)Instantiate (AwsomeE);
+				InitAwsomeE.gameObject.name = "AwsomeE";	
 				
-				InitAwsomeW.transform.parent = GameObject.Find("Map_Item").transform;
-				InitAwsomeW.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
+				InitAwsomeE.transform.parent = GameObject.Find("Map_Item").transform;
+				InitAwsomeE.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 				
 				Vector3 Pos5 = BlockPosition(p56);
-				InitAwsomeW.transform.position = Pos5;
+				InitAwsomeE.transform.position = Pos5;
 			}
 		}
 		// Old counts 19, 29 and 39 repeat the EggItem9 reward at the same cell, p43.
-		if( text5 == "19" ){
-			GameObject InitEggItem3  = (GameObject)Instantiate (EggItem9);
-			InitEggItem3.transform.parent = GameObject.Find("Map_Item").transform;
-			InitEggItem3.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
+		if( combotxt == "19" ){
+			GameObject InitEggItem9  = (GameObject)Instantiate (EggItem9);
+			InitEggItem9.transform.parent = GameObject.Find("Map_Item").transform;
+			InitEggItem9.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos7 = BlockPosition(p43);
-			InitEggItem3.transform.position = Pos7;
+			InitEggItem9.transform.position = Pos7;
 		}
-		if( text5 == "29" ){
-			GameObject InitEggItem3  = (GameObject)Instantiate (EggItem9);
-			InitEggItem3.transform.parent = GameObject.Find("Map_Item").transform;
-			InitEggItem3.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
+		if( combotxt == "29" ){
+			GameObject InitEggItem9  = (GameObject)Instantiate (EggItem9);
+			InitEggItem9.transform.parent = GameObject.Find("Map_Item").transform;
+			InitEggItem9.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos7 = BlockPosition(p43);
-			InitEggItem3.transform.position = Pos7;
+			InitEggItem9.transform.position = Pos7;
 		}
-		if( text5 == "39" ){
-			GameObject InitEggItem3  = (GameObject)Instantiate (EggItem9);
-			InitEggItem3.transform.parent = GameObject.Find("Map_Item").transform;
-			InitEggItem3.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
+		if( combotxt == "39" ){
+			GameObject InitEggItem9  = (GameObject)Instantiate (EggItem9);
+			InitEggItem9.transform.parent = GameObject.Find("Map_Item").transform;
+			InitEggItem9.transform.localScale = new Vector3(0.25f,0.25f,0.25f);
 			Vector3 Pos7 = BlockPosition(p43);
-			InitEggItem3.transform.position = Pos7;
+			InitEggItem9.transform.position = Pos7;
 		}
 		// This is reached only if nothing above threw. An exception earlier leaves the pickup in
 		// the scene and possibly half-applied.

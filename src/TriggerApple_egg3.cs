@@ -55,24 +55,24 @@ public class TriggerApple_egg3 : MonoBehaviour {
 		InitTrigger.transform.position = new Vector3 (x2, 1, z2);
 		
 		GUIText totalEgg = GameObject.Find ("totalEgg").guiText;
-		string text1 = totalEgg.guiText.text;      // 取得物件目前的數值
-		int intText1;
-		int.TryParse(text1, out intText1);    // 轉型態： string->int 
-		int  eggNum  = intText1 + 3;               // 數值 ＋ 3 
+		string eggtxt = totalEgg.guiText.text;      // 取得物件目前的數值
+		int eggint;
+		int.TryParse(eggtxt, out eggint);    // 轉型態： string->int 
+		int  eggNum  = eggint + 3;               // 數值 ＋ 3 
 		totalEgg.guiText.text = eggNum.ToString();     //int.text字型只能是string   //string.ToString()->string  
 			
 		GUIText Score_Current = GameObject.Find("GUIT_Score_Current").guiText;
-		string text2 = Score_Current.guiText.text;      // 取得物件目前的數值
-		int intText2;
-		int.TryParse(text2, out intText2);    // 轉型態： string->int 
-		int score  = intText2 + 300;               // 數值 ＋ 300 
+		string scoretxt = Score_Current.guiText.text;      // 取得物件目前的數值
+		int scoreint;
+		int.TryParse(scoretxt, out scoreint);    // 轉型態： string->int 
+		int score  = scoreint + 300;               // 數值 ＋ 300 
 		Score_Current.guiText.text = score.ToString();     //int.text字型只能是string   //string.ToString()->string  
 
 		GUIText FeverCount = GameObject.Find("FeverCount").guiText;
-		string text3 = FeverCount.guiText.text;      // 取得物件目前的數值
-		int intText3;
-		int.TryParse(text3, out intText3);    // 轉型態： string->int 
-		int FeverScore  = intText3 + 10 ;               // 數值 ＋ 10 
+		string fevertxt = FeverCount.guiText.text;      // 取得物件目前的數值
+		int feverint;
+		int.TryParse(fevertxt, out feverint);    // 轉型態： string->int 
+		int FeverScore  = feverint + 10 ;               // 數值 ＋ 10 
 		FeverCount.guiText.text = FeverScore.ToString();     //int.text字型只能是string   //string.ToString()->string  
 
 		// Skipped if any step above throws, which leaves the pickup in place.

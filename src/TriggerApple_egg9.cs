@@ -43,42 +43,42 @@ public class TriggerApple_egg9 : MonoBehaviour {
 		//FxObject Clone
 		GameObject FxClone = Instantiate(FxObject) as GameObject;
 		GameObject fxPlayer = GameObject.Find("Player").gameObject;
-		float xxx = fxPlayer.transform.position.x;
-		float zzz = fxPlayer.transform.position.z;
+		float x1 = fxPlayer.transform.position.x;
+		float z1 = fxPlayer.transform.position.z;
 		// Height is fixed at 1, at the spot of the object named Player, also for BigPlayer
 		// pickups.
-		FxClone.transform.position = new Vector3(xxx,1,zzz);
+		FxClone.transform.position = new Vector3(x1,1,z1);
 		
 		GameObject getClone = Instantiate(getFx) as GameObject;
 		GameObject getPlayer = GameObject.Find("Player").gameObject;
-		float xx = getPlayer.transform.position.x;
-		float zz = getPlayer.transform.position.z;
-		getClone.transform.position = new Vector3(xx,1,zz);
+		float x2 = getPlayer.transform.position.x;
+		float z2 = getPlayer.transform.position.z;
+		getClone.transform.position = new Vector3(x2,1,z2);
 		
 		//Count Value
-		GUIText myCount = GameObject.Find ("totalEgg").guiText;
-		string lastCount29 = myCount.guiText.text;
-		int numAdd29;
+		GUIText totalEgg = GameObject.Find ("totalEgg").guiText;
+		string eggtxt = totalEgg.guiText.text;
+		int eggint;
 		// Unreadable text parses as 0, so "12" becomes "21".
-		int.TryParse (lastCount29, out numAdd29);
-		int numStart29 = numAdd29+9;
-		myCount.guiText.text = numStart29.ToString();
+		int.TryParse (eggtxt, out eggint);
+		int eggNum = eggint+9;
+		totalEgg.guiText.text = eggNum.ToString();
 		
 		//Count Score/item9
-		GUIText myCount2 = GameObject.Find ("GUIT_Score_Current").guiText;
-		string lastCount30 = myCount2.guiText.text;
-		int numAdd30;
-		int.TryParse (lastCount30, out numAdd30);
-		int numStart30 = numAdd30+900;
-		myCount2.guiText.text = numStart30.ToString();
+		GUIText Score_Current = GameObject.Find ("GUIT_Score_Current").guiText;
+		string scoretxt = Score_Current.guiText.text;
+		int scoreint;
+		int.TryParse (scoretxt, out scoreint);
+		int score = scoreint+900;
+		Score_Current.guiText.text = score.ToString();
 		
 		//Count FeverTime
-		GUIText myCount3 = GameObject.Find ("FeverCount").guiText;
-		string lastCount3 = myCount3.guiText.text;
-		int numAdd3;
-		int.TryParse (lastCount3, out numAdd3);
-		int numStart3 = numAdd3+10;
-		myCount3.guiText.text = numStart3.ToString();
+		GUIText FeverCount = GameObject.Find ("FeverCount").guiText;
+		string fevertxt = FeverCount.guiText.text;
+		int feverint;
+		int.TryParse (fevertxt, out feverint);
+		int FeverScore = feverint+10;
+		FeverCount.guiText.text = FeverScore.ToString();
 		
 		Destroy(this.gameObject);
 		

@@ -40,9 +40,9 @@ public class MapItemEffect : MonoBehaviour {
 		
 		GameObject player = GameObject.Find("Player").gameObject;
 		float player_PosX = player.transform.position.x;
-		float player_PosY = player.transform.position.z;		
+		float player_PosZ = player.transform.position.z;		
 		
-		itemfx.transform.position = new Vector3(player_PosX,1f,player_PosY);
+		itemfx.transform.position = new Vector3(player_PosX,1f,player_PosZ);
 		
 		// The remaining time is read back from the on-screen text, so the displayed value is the
 		// source for the addition.
@@ -354,13 +354,13 @@ public class MapItemEffect : MonoBehaviour {
 	{
 		// Every object tagged eggImg is looked up on each call; if none exist the loop does
 		// nothing.
-		GameObject[] ShieldEgg1 = GameObject.FindGameObjectsWithTag("eggImg");
+		GameObject[] eggs = GameObject.FindGameObjectsWithTag("eggImg");
 		
-		foreach (GameObject ShieldEgg2 in ShieldEgg1)
+		foreach (GameObject egg in eggs)
 		{		
 			// Setting the texture through renderer.material gives each renderer its own material
 			// instance rather than changing the shared one.
-			ShieldEgg2.renderer.material.SetTexture("_MainTex", NormalTexture);
+			egg.renderer.material.SetTexture("_MainTex", NormalTexture);
 		}
 
 
@@ -368,11 +368,11 @@ public class MapItemEffect : MonoBehaviour {
 
 	void Shield()
 	{
-		GameObject[] ShieldEgg1 = GameObject.FindGameObjectsWithTag("eggImg");
+		GameObject[] eggs = GameObject.FindGameObjectsWithTag("eggImg");
 		
-		foreach (GameObject ShieldEgg2 in ShieldEgg1)
+		foreach (GameObject egg in eggs)
 		{		
-			ShieldEgg2.renderer.material.SetTexture("_MainTex", ShieldTexture);
+			egg.renderer.material.SetTexture("_MainTex", ShieldTexture);
 		}
 	
 	}	

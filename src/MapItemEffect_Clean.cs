@@ -32,9 +32,9 @@ public class MapItemEffect_Clean : MonoBehaviour {
 		
 		GameObject player = GameObject.Find("Player").gameObject;
 		float player_PosX = player.transform.position.x;
-		float player_PosY = player.transform.position.z;		
+		float player_PosZ = player.transform.position.z;		
 		
-		itemfx.transform.position = new Vector3(player_PosX,1f,player_PosY);		
+		itemfx.transform.position = new Vector3(player_PosX,1f,player_PosZ);		
 		
 			GameObject getsfx = Instantiate(getFx) as GameObject;
 		
@@ -42,9 +42,9 @@ public class MapItemEffect_Clean : MonoBehaviour {
 		
 		GameObject player1 = GameObject.Find("Player").gameObject;
 		float player1_PosX = player1.transform.position.x;
-		float player1_PosY = player1.transform.position.z;		
+		float player1_PosZ = player1.transform.position.z;		
 		
-		getsfx.transform.position = new Vector3(player1_PosX,1f,player1_PosY);
+		getsfx.transform.position = new Vector3(player1_PosX,1f,player1_PosZ);
 		
 		StartCoroutine(CleanEffect());
 	}

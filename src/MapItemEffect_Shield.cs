@@ -112,17 +112,17 @@ public class MapItemEffect_Shield : MonoBehaviour {
 	/// material instance.
 	/// </summary>
 	void Normal(){
-		GameObject[] players = GameObject.FindGameObjectsWithTag("eggImg");
-		foreach (GameObject playerMesh in players)
+		GameObject[] eggs = GameObject.FindGameObjectsWithTag("eggImg");
+		foreach (GameObject egg in eggs)
 		{
-			playerMesh.renderer.material.SetTexture("_MainTex",NormalTexture);
+			egg.renderer.material.SetTexture("_MainTex",NormalTexture);
 		}
 	}
 	void Shield(){
-		GameObject[] players = GameObject.FindGameObjectsWithTag("eggImg");
-		foreach (GameObject playerMesh in players)
+		GameObject[] eggs = GameObject.FindGameObjectsWithTag("eggImg");
+		foreach (GameObject egg in eggs)
 		{
-			playerMesh.renderer.material.SetTexture("_MainTex",ShieldTexture);
+			egg.renderer.material.SetTexture("_MainTex",ShieldTexture);
 		}
 	}
 

@@ -28,10 +28,10 @@ public class MapItemEffect_SpeedUp : MonoBehaviour {
 		
 		GameObject itemFxPosition = GameObject.Find("Player").gameObject;
 		
-		float shieldFxPositionX = itemFxPosition.transform.position.x;
-		float shieldFxPositionZ = itemFxPosition.transform.position.z;
+		float itemFxPositionX = itemFxPosition.transform.position.x;
+		float itemFxPositionZ = itemFxPosition.transform.position.z;
 		
-		makeItemFx.transform.position = new Vector3(shieldFxPositionX,1,shieldFxPositionZ);
+		makeItemFx.transform.position = new Vector3(itemFxPositionX,1,itemFxPositionZ);
 
 
 

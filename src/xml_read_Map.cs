@@ -67,28 +67,23 @@ public class xml_read_Map : MonoBehaviour
         // Only row3 values reach this method, and only p1 to p5 are read from it. The fields from
         // row1, row2 and row4 are filled but never used to place anything. If row3 is missing from
         // the XML, p31 to p35 stay null and all five blocks fall back to the origin.
-        Vector3 pStart = BlockPosition(p31);
-        block1.transform.position = pStart;
+        block1.transform.position = BlockPosition(p31);
 
         GameObject block2 = Instantiate(this.Block) as GameObject;
         block2.transform.parent = GameObject.Find("triggerBlock").transform;
-        Vector3 p1End = BlockPosition(p32);
-        block2.transform.position = p1End;
+        block2.transform.position = BlockPosition(p32);
 
         GameObject block3 = Instantiate(this.Block) as GameObject;
         block3.transform.parent = GameObject.Find("triggerBlock").transform;
-        Vector3 p2End = BlockPosition(p33);
-        block3.transform.position = p2End;
+        block3.transform.position = BlockPosition(p33);
 
         GameObject block4 = Instantiate(this.Block) as GameObject;
         block4.transform.parent = GameObject.Find("triggerBlock").transform;
-        Vector3 p3End = BlockPosition(p34);
-        block4.transform.position = p3End;
+        block4.transform.position = BlockPosition(p34);
 
         GameObject block5 = Instantiate(this.Block) as GameObject;
         block5.transform.parent = GameObject.Find("triggerBlock").transform;
-        Vector3 p4End = BlockPosition(p35);
-        block5.transform.position = p4End;
+        block5.transform.position = BlockPosition(p35);
     }
 
     public void XmlRead()

@@ -39,28 +39,23 @@ public class xml_read_MapBlock : MonoBehaviour
 
         GameObject go = Instantiate(Block) as GameObject;
         go.transform.parent = GameObject.Find("triggerBlock").transform;
-        Vector3 var = BlockPosition(p31);
-        go.transform.position = var;
+        go.transform.position = BlockPosition(p31);
 
         GameObject go2 = Instantiate(Block) as GameObject;
         go2.transform.parent = GameObject.Find("triggerBlock").transform;
-        Vector3 var2 = BlockPosition(p32);
-        go2.transform.position = var2;
+        go2.transform.position = BlockPosition(p32);
 
         GameObject go3 = Instantiate(Block) as GameObject;
         go3.transform.parent = GameObject.Find("triggerBlock").transform;
-        Vector3 var3 = BlockPosition(p33);
-        go3.transform.position = var3;
+        go3.transform.position = BlockPosition(p33);
 
         GameObject go4 = Instantiate(Block) as GameObject;
         go4.transform.parent = GameObject.Find("triggerBlock").transform;
-        Vector3 var4 = BlockPosition(p34);
-        go4.transform.position = var4;
+        go4.transform.position = BlockPosition(p34);
 
         GameObject go5 = Instantiate(Block) as GameObject;
         go5.transform.parent = GameObject.Find("triggerBlock").transform;
-        Vector3 var5 = BlockPosition(p35);
-        go5.transform.position = var5;
+        go5.transform.position = BlockPosition(p35);
 
     }
 

@@ -25,13 +25,11 @@ public class xml_read_MapItem : MonoBehaviour {
         // Find returns null if no active "Map_Item" object exists, and the parent assignment then
         // throws.
         go.transform.parent = GameObject.Find("Map_Item").transform;
-        Vector3 var = BlockPosition(p11);
-        go.transform.position = var;
+        go.transform.position = BlockPosition(p11);
 
         GameObject go2 = Instantiate(Item2) as GameObject;
         go2.transform.parent = GameObject.Find("Map_Item").transform;
-        Vector3 var2 = BlockPosition(p21);
-        go2.transform.position = var2;
+        go2.transform.position = BlockPosition(p21);
     }
 
     public void XmlRead()

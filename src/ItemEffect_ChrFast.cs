@@ -6,7 +6,7 @@ public class ItemEffect_ChrFast : MonoBehaviour {
 	/// Both speeds are written to all four Move_ components on Player.
 	/// </summary>
 	float fastSpeed=4.0f;
-	float nomalSpeed=2.5f;
+	float normalSpeed=2.5f;
 	void OnClick(){
 		StartCoroutine(ChrFastEffect());
 	}
@@ -28,13 +28,13 @@ public class ItemEffect_ChrFast : MonoBehaviour {
 
 		yield return new WaitForSeconds(8);
 		MoveUp = GameObject.Find ("Player");
-		MoveUp.GetComponent<Move_up> ().speed = nomalSpeed;
+		MoveUp.GetComponent<Move_up> ().speed = normalSpeed;
 		MoveDown = GameObject.Find ("Player");
-		MoveDown.GetComponent<Move_down> ().speed = nomalSpeed;
+		MoveDown.GetComponent<Move_down> ().speed = normalSpeed;
 		MoveLeft = GameObject.Find ("Player");
-		MoveLeft.GetComponent<Move_left> ().speed = nomalSpeed;
+		MoveLeft.GetComponent<Move_left> ().speed = normalSpeed;
 		MoveRight = GameObject.Find ("Player");
-		MoveRight.GetComponent<Move_right> ().speed = nomalSpeed;
+		MoveRight.GetComponent<Move_right> ().speed = normalSpeed;
 		Destroy(gameObject);
 	}
 }

@@ -35,7 +35,7 @@ public class Result_Gold_Score : MonoBehaviour {
 
 		StartCoroutine( DataSave() );
 
-		StartCoroutine( ScoreSoundPaly() );
+		StartCoroutine( ScoreSoundPlay() );
 	
 	}
 
@@ -108,9 +108,7 @@ public class Result_Gold_Score : MonoBehaviour {
 		
 		if( getIntegerValueSC > getIntegerValueHS ) {
 
-			int nHeighScore =  getIntegerValueSC;
-			
-			TxScoreBest.guiText.text = nHeighScore.ToString();
+			TxScoreBest.guiText.text = getIntegerValueSC.ToString();
 			
 			TitleScore.SetActive( false );
 			TitleNewScore.SetActive( true );
@@ -193,7 +191,7 @@ public class Result_Gold_Score : MonoBehaviour {
 	/// Plays only for exact counts 1000 to 5000 and 10000, longer for bigger counts (0.3s more per
 	/// 1000 up to 5000). Any other count stays silent.
 	/// </summary>
-	IEnumerator ScoreSoundPaly() {
+	IEnumerator ScoreSoundPlay() {
 		
 		yield return new WaitForSeconds(1f);
 

@@ -46,12 +46,12 @@ public class Server_ID_Load : MonoBehaviour{
 
 		string loadDocXml = pathForDocumentsFile("ServerID.xml");
 
-			XmlDocument rssDoc = new XmlDocument();
-			rssDoc.XmlResolver = null;
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.XmlResolver = null;
 			// Throws if the file is missing or is not well-formed XML.
-			rssDoc.Load(loadDocXml);
+			xmlDoc.Load(loadDocXml);
 			//ノードのリストを取得
-			XmlElement root = rssDoc.DocumentElement;
+			XmlElement root = xmlDoc.DocumentElement;
 			XmlNodeList nodes = root.ChildNodes;
 			
 			//ノードを巡回し要素を読み取る

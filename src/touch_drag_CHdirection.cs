@@ -285,8 +285,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
     /// </summary>
     IEnumerator DirectionSignUp() {
         WaySignUp.SetActive (true);
-        Vector3 ddd = Camera.mainCamera.ScreenToWorldPoint (Input.mousePosition);
-        WaySignUp.transform.position = ddd;
+        WaySignUp.transform.position = Camera.mainCamera.ScreenToWorldPoint (Input.mousePosition);
 
         yield return new WaitForSeconds (0.2f);
         WaySignUp.SetActive (false);
@@ -294,8 +293,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
 
     IEnumerator DirectionSignDown() {
         WaySignDown.SetActive (true);
-        Vector3 ddd = Camera.mainCamera.ScreenToWorldPoint (Input.mousePosition);
-        WaySignDown.transform.position = ddd;
+        WaySignDown.transform.position = Camera.mainCamera.ScreenToWorldPoint (Input.mousePosition);
 
         yield return new WaitForSeconds (0.2f);
         WaySignDown.SetActive (false);
@@ -303,8 +301,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
 
     IEnumerator DirectionSignLeft() {
         WaySignLeft.SetActive (true);
-        Vector3 ddd = Camera.mainCamera.ScreenToWorldPoint (Input.mousePosition);
-        WaySignLeft.transform.position = ddd;
+        WaySignLeft.transform.position = Camera.mainCamera.ScreenToWorldPoint (Input.mousePosition);
 
         yield return new WaitForSeconds (0.2f);
         WaySignLeft.SetActive (false);
@@ -312,8 +309,7 @@ public class touch_drag_CHdirection : MonoBehaviour {
 
     IEnumerator DirectionSignRight() {
         WaySignRight.SetActive (true);
-        Vector3 ddd = Camera.mainCamera.ScreenToWorldPoint (Input.mousePosition);
-        WaySignRight.transform.position = ddd;
+        WaySignRight.transform.position = Camera.mainCamera.ScreenToWorldPoint (Input.mousePosition);
 
         yield return new WaitForSeconds (0.2f);
         WaySignRight.SetActive (false);

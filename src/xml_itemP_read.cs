@@ -21,13 +21,13 @@ public class xml_itemP_read : MonoBehaviour{
 	public void XmlRead()
 	{
 		
-		XmlDocument rssDoc = new XmlDocument();
-		rssDoc.XmlResolver = null;
+		XmlDocument xmlDoc = new XmlDocument();
+		xmlDoc.XmlResolver = null;
 		// Throws if PriceAsset text is not well-formed XML.
-		rssDoc.LoadXml(PriceAsset.text);
+		xmlDoc.LoadXml(PriceAsset.text);
 
 		//ノードのリストを取得
-		XmlElement root = rssDoc.DocumentElement;
+		XmlElement root = xmlDoc.DocumentElement;
 		XmlNodeList nodes = root.ChildNodes;
 		
 		//ノードを巡回し要素を読み取る

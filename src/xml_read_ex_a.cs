@@ -36,15 +36,15 @@ public class xml_read_ex_a : MonoBehaviour {
 								a1 = hero;
 								break;  
 							case "row2":
-								string body1 = body["name"].InnerText;
-								string body11 = body["action1"].InnerText;
-								b1=body1;
-								bb1=body11;
+								string name = body["name"].InnerText;
+								string action = body["action1"].InnerText;
+								b1=name;
+								bb1=action;
 								break;   
 							case "row3":
 								// int.Parse throws on non-numeric text. With no row3, c1 stays 0.
-								int body2 = int.Parse(body["action1"].InnerText);
-								c1=body2;
+								int actionValue = int.Parse(body["action1"].InnerText);
+								c1=actionValue;
 								break;   
 						}
 		}

@@ -162,454 +162,391 @@ public class xml_read_Map : MonoBehaviour
         // "i34" maps to (-2, -1.45, 11). The y value is always -1.45 and ignores the BlockY field.
         if (P_Num == "i11")
         {
-            Vector3 result = Vector3.zero;
-            result = new Vector3(-4f, -1.45f, 14f);
+            Vector3 result = new Vector3(-4f, -1.45f, 14f);
             return result;
         } else
 		if (P_Num == "i12")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-4f, -1.45f, 13f);
+			Vector3 result = new Vector3(-4f, -1.45f, 13f);
 			return result;
 		}
 		else
 		if (P_Num == "i13")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-4f, -1.45f, 12f);
+			Vector3 result = new Vector3(-4f, -1.45f, 12f);
 			return result;
 		}
 		else
 		if (P_Num == "i14")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-4f, -1.45f, 11f);
+			Vector3 result = new Vector3(-4f, -1.45f, 11f);
 			return result;
 		}
 		else
 		if (P_Num == "i15")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-4f, -1.45f, 10f);
+			Vector3 result = new Vector3(-4f, -1.45f, 10f);
 			return result;
 		}
 		else
 		if (P_Num == "i16")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-4f, -1.45f, 9f);
+			Vector3 result = new Vector3(-4f, -1.45f, 9f);
 			return result;
 		}
 		else
 		if (P_Num == "i17")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-4f, -1.45f, 8f);
+			Vector3 result = new Vector3(-4f, -1.45f, 8f);
 			return result;
 		}
 		else
 		if (P_Num == "i18")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-4f, -1.45f, 7f);
+			Vector3 result = new Vector3(-4f, -1.45f, 7f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i19")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-4f, -1.45f, 6f);
+			Vector3 result = new Vector3(-4f, -1.45f, 6f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i21")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-3f, -1.45f, 14f);
+			Vector3 result = new Vector3(-3f, -1.45f, 14f);
 			return result;
 		}
 		else
 		if (P_Num == "i22")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-3f, -1.45f, 13f);
+			Vector3 result = new Vector3(-3f, -1.45f, 13f);
 			return result;
 		}
 		else
 		if (P_Num == "i23")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-3f, -1.45f, 12f);
+			Vector3 result = new Vector3(-3f, -1.45f, 12f);
 			return result;
 		}
 		else
 		if (P_Num == "i24")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-3f, -1.45f, 11f);
+			Vector3 result = new Vector3(-3f, -1.45f, 11f);
 			return result;
 		}
 		else
 		if (P_Num == "i25")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-3f, -1.45f, 10f);
+			Vector3 result = new Vector3(-3f, -1.45f, 10f);
 			return result;
 		}
 		else
 		if (P_Num == "i26")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-3f, -1.45f, 9f);
+			Vector3 result = new Vector3(-3f, -1.45f, 9f);
 			return result;
 		}
 		else
 		if (P_Num == "i27")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-3f, -1.45f, 8f);
+			Vector3 result = new Vector3(-3f, -1.45f, 8f);
 			return result;
 		}
 		else
 		if (P_Num == "i28")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-3f, -1.45f, 7f);
+			Vector3 result = new Vector3(-3f, -1.45f, 7f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i29")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-3f, -1.45f, 6f);
+			Vector3 result = new Vector3(-3f, -1.45f, 6f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i31")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-2f, -1.45f, 14f);
+			Vector3 result = new Vector3(-2f, -1.45f, 14f);
 			return result;
 		}
 		else
 		if (P_Num == "i32")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-2f, -1.45f, 13f);
+			Vector3 result = new Vector3(-2f, -1.45f, 13f);
 			return result;
 		}
 		else
 		if (P_Num == "i33")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-2f, -1.45f, 12f);
+			Vector3 result = new Vector3(-2f, -1.45f, 12f);
 			return result;
 		}
 		else
 		if (P_Num == "i34")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-2f, -1.45f, 11f);
+			Vector3 result = new Vector3(-2f, -1.45f, 11f);
 			return result;
 		}
 		else
 		if (P_Num == "i35")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-2f, -1.45f, 10f);
+			Vector3 result = new Vector3(-2f, -1.45f, 10f);
 			return result;
 		}
 		else
 		if (P_Num == "i36")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-2f, -1.45f, 9f);
+			Vector3 result = new Vector3(-2f, -1.45f, 9f);
 			return result;
 		}
 		else
 		if (P_Num == "i37")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-2f, -1.45f, 8f);
+			Vector3 result = new Vector3(-2f, -1.45f, 8f);
 			return result;
 		}
 		else
 		if (P_Num == "i38")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-2f, -1.45f, 7f);
+			Vector3 result = new Vector3(-2f, -1.45f, 7f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i39")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-2f, -1.45f, 6f);
+			Vector3 result = new Vector3(-2f, -1.45f, 6f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i41")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-1f, -1.45f, 14f);
+			Vector3 result = new Vector3(-1f, -1.45f, 14f);
 			return result;
 		}
 		else
 		if (P_Num == "i42")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-1f, -1.45f, 13f);
+			Vector3 result = new Vector3(-1f, -1.45f, 13f);
 			return result;
 		}
 		else
 		if (P_Num == "i43")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-1f, -1.45f, 12f);
+			Vector3 result = new Vector3(-1f, -1.45f, 12f);
 			return result;
 		}
 		else
 		if (P_Num == "i44")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-1f, -1.45f, 11f);
+			Vector3 result = new Vector3(-1f, -1.45f, 11f);
 			return result;
 		}
 		else
 		if (P_Num == "i45")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-1f, -1.45f, 10f);
+			Vector3 result = new Vector3(-1f, -1.45f, 10f);
 			return result;
 		}
 		else
 		if (P_Num == "i46")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-1f, -1.45f, 9f);
+			Vector3 result = new Vector3(-1f, -1.45f, 9f);
 			return result;
 		}
 		else
 		if (P_Num == "i47")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-1f, -1.45f, 8f);
+			Vector3 result = new Vector3(-1f, -1.45f, 8f);
 			return result;
 		}
 		else
 		if (P_Num == "i48")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-1f, -1.45f, 7f);
+			Vector3 result = new Vector3(-1f, -1.45f, 7f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i49")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(-1f, -1.45f, 6f);
+			Vector3 result = new Vector3(-1f, -1.45f, 6f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i51")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(0f, -1.45f, 14f);
+			Vector3 result = new Vector3(0f, -1.45f, 14f);
 			return result;
 		}
 		else
 		if (P_Num == "i52")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(0f, -1.45f, 13f);
+			Vector3 result = new Vector3(0f, -1.45f, 13f);
 			return result;
 		}
 		else
 		if (P_Num == "i53")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(0f, -1.45f, 12f);
+			Vector3 result = new Vector3(0f, -1.45f, 12f);
 			return result;
 		}
 		else
 		if (P_Num == "i54")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(0f, -1.45f, 11f);
+			Vector3 result = new Vector3(0f, -1.45f, 11f);
 			return result;
 		}
 		else
 		if (P_Num == "i55")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(0f, -1.45f, 10f);
+			Vector3 result = new Vector3(0f, -1.45f, 10f);
 			return result;
 		}
 		else
 		if (P_Num == "i56")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(0f, -1.45f, 9f);
+			Vector3 result = new Vector3(0f, -1.45f, 9f);
 			return result;
 		}
 		else
 		if (P_Num == "i57")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(0f, -1.45f, 8f);
+			Vector3 result = new Vector3(0f, -1.45f, 8f);
 			return result;
 		}
 		else
 		if (P_Num == "i58")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(0f, -1.45f, 7f);
+			Vector3 result = new Vector3(0f, -1.45f, 7f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i59")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(0f, -1.45f, 6f);
+			Vector3 result = new Vector3(0f, -1.45f, 6f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i61")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(1f, -1.45f, 14f);
+			Vector3 result = new Vector3(1f, -1.45f, 14f);
 			return result;
 		}
 		else
 		if (P_Num == "i62")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(1f, -1.45f, 13f);
+			Vector3 result = new Vector3(1f, -1.45f, 13f);
 			return result;
 		}
 		else
 		if (P_Num == "i63")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(1f, -1.45f, 12f);
+			Vector3 result = new Vector3(1f, -1.45f, 12f);
 			return result;
 		}
 		else
 		if (P_Num == "i64")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(1f, -1.45f, 11f);
+			Vector3 result = new Vector3(1f, -1.45f, 11f);
 			return result;
 		}
 		else
 		if (P_Num == "i65")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(1f, -1.45f, 10f);
+			Vector3 result = new Vector3(1f, -1.45f, 10f);
 			return result;
 		}
 		else
 		if (P_Num == "i66")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(1f, -1.45f, 9f);
+			Vector3 result = new Vector3(1f, -1.45f, 9f);
 			return result;
 		}
 		else
 		if (P_Num == "i67")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(1f, -1.45f, 8f);
+			Vector3 result = new Vector3(1f, -1.45f, 8f);
 			return result;
 		}
 		else
 		if (P_Num == "i68")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(1f, -1.45f, 7f);
+			Vector3 result = new Vector3(1f, -1.45f, 7f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i69")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(1f, -1.45f, 6f);
+			Vector3 result = new Vector3(1f, -1.45f, 6f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i71")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(2f, -1.45f, 14f);
+			Vector3 result = new Vector3(2f, -1.45f, 14f);
 			return result;
 		}
 		else
 		if (P_Num == "i72")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(2f, -1.45f, 13f);
+			Vector3 result = new Vector3(2f, -1.45f, 13f);
 			return result;
 		}
 		else
 		if (P_Num == "i73")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(2f, -1.45f, 12f);
+			Vector3 result = new Vector3(2f, -1.45f, 12f);
 			return result;
 		}
 		else
 		if (P_Num == "i74")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(2f, -1.45f, 11f);
+			Vector3 result = new Vector3(2f, -1.45f, 11f);
 			return result;
 		}
 		else
 		if (P_Num == "i75")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(2f, -1.45f, 10f);
+			Vector3 result = new Vector3(2f, -1.45f, 10f);
 			return result;
 		}
 		else
 		if (P_Num == "i76")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(2f, -1.45f, 9f);
+			Vector3 result = new Vector3(2f, -1.45f, 9f);
 			return result;
 		}
 		else
 		if (P_Num == "i77")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(2f, -1.45f, 8f);
+			Vector3 result = new Vector3(2f, -1.45f, 8f);
 			return result;
 		}
 		else
 		if (P_Num == "i78")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(2f, -1.45f, 7f);
+			Vector3 result = new Vector3(2f, -1.45f, 7f);
 			return result;
 		}
 
 		else
 		if (P_Num == "i79")
 		{
-            Vector3 result = Vector3.zero;
-			result = new Vector3(2f, -1.45f, 6f);
+			Vector3 result = new Vector3(2f, -1.45f, 6f);
 			return result;
 		}
 
